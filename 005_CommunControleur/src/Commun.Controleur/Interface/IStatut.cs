@@ -1,0 +1,7 @@
+namespace DorleMex.Moneo.Commun.Controleur.Interface
+{
+    public interface IStatut
+    {
+        string TextStatut { set; }
+    }
+}

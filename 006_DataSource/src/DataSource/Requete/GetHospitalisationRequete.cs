@@ -1,0 +1,7 @@
+namespace DorleMex.Moneo.Commun.DataSource.Requete
+{
+    public class GetHospitalisationRequete
+    {
+        public string IdExterne { get; set; }
+    }
+}

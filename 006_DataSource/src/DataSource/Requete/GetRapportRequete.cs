@@ -1,0 +1,7 @@
+namespace DorleMex.Moneo.Commun.DataSource.Requete
+{
+    public class GetRapportRequete
+    {
+        public string Code { get; set; }
+    }
+}

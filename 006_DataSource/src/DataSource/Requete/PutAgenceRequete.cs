@@ -1,0 +1,10 @@
+using DorleMex.Moneo.Commun.Model;
+
+
+namespace DorleMex.Moneo.Commun.DataSource.Requete
+{
+    public class PutAgenceRequete
+    {
+        public Agence Agence { get; set; }
+    }
+}

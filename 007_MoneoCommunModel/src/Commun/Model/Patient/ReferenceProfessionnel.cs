@@ -1,0 +1,64 @@
+using Newtonsoft.Json;
+using DorleMex.Moneo.Commun.Utils;
+using System.Runtime.Serialization;
+
+namespace DorleMex.Moneo.Commun.Model.v1
+{
+
+    [DataContract(Name = "referenceProfessionnel")]
+    public class ReferenceProfessionnel
+    {
+        [DataMember(Name = "type", IsRequired = true)]
+        [JsonProperty(PropertyName = "type")]
+        public string Type { get; set; }
+
+        [DataMember(Name = "licence", IsRequired = false)]
+        [JsonProperty(PropertyName = "licence")]
+        public string Licence { get; set; }
+
+        [DataMember(Name = "nom", IsRequired = false)]
+        [JsonProperty(PropertyName = "nom")]
+        public string Nom { get; set; }
+
+        [DataMember(Name = "prenom", IsRequired = false)]
+        [JsonProperty(PropertyName = "prenom")]
+        public string Prenom { get; set; }
+
+        [DataMember(Name = "territoire", IsRequired = false)]
+        [JsonProperty(PropertyName = "territoire")]
+        public string Territoire { get; set; }
+
+        [DataMember(Name = "typeProfession", IsRequired = false)]
+        [JsonProperty(PropertyName = "typeProfession")]
+        public string TypeProfession { get; set; }
+
+        public System.DateTime? DateDemande { get; set; }
+
+        [DataMember(Name = "dateDemande", IsRequired = false)]
+        [JsonProperty(PropertyName = "dateDemande")]
+        public string DateDemandeString
+        {
+            get => (DateDemande != null) ? DateUtils.ToDateString(DateDemande.Value) : null;
+            set => DateDemande = DateUtils.ToDateTime(value);
+        }
+
+        [DataMember(Name = "heureDemande", IsRequired = false)]
+        [JsonProperty(PropertyName = "heureDemande")]
+        public string HeureDemande { get; set; }
+
+        public AutreProfessionnelLigneFacture CreateAutreProfessionnel()
+        {
+            return new AutreProfessionnelLigneFacture
+            {
+                Type = Type,
+                Licence = Licence,
+                Nom = Nom,
+                Prenom = Prenom,
+                Territoire = Territoire,
+                TypeProfession = TypeProfession,
+                DateDemande = DateDemande,
+                HeureDemande = HeureDemande
+            };
+        }
+    }
+}

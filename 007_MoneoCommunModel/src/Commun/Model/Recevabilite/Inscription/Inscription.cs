@@ -1,0 +1,18 @@
+using Newtonsoft.Json;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace DorleMex.Moneo.Commun.Model.v1.Inscription
+{
+    [DataContract(Name = "inscription")]
+    public class Inscription
+    {
+        [DataMember(Name = "patient", IsRequired = true)]
+        [JsonProperty(PropertyName = "patient")]
+        public Patient Patient { get; set; }
+
+        [DataMember(Name = "questions", IsRequired = false)]
+        [JsonProperty(PropertyName = "questions")]
+        public List<QuestionInscription> Questions { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace DorleMex.Moneo.Commun.Model.Enumeration
+{
+    public enum NiveauElementContexteEnumeration
+    {
+        nonApplicable = 0,
+        facture,
+        ligneFacture
+    }
+}

@@ -1,0 +1,10 @@
+namespace DorleMex.Moneo.Commun.Model.Enumeration
+{
+    public enum OperationEnumeration
+    {
+        courant,
+        ajouter,
+        modifier,
+        supprimer
+    }
+}

@@ -1,0 +1,8 @@
+namespace DorleMex.Moneo.Commun.Model.Enumeration
+{
+    public enum PrecisionSecteurEnumeration
+    {
+        salledoperation,
+        auchevetdupatient
+    }
+}

@@ -1,0 +1,9 @@
+namespace DorleMex.Moneo.Commun.Model.Enumeration
+{
+    public enum TypeInscriptionPriseChargeEnumeration
+    {
+        inconnu = 0,
+        gmf,
+        horsGmf
+    }
+}

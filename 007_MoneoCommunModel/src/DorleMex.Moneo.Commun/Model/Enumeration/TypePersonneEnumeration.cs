@@ -1,0 +1,13 @@
+namespace DorleMex.Moneo.Commun.Model.Enumeration
+{
+    public enum TypePersonneEnumeration
+    {
+        conseillereouconseillerengenetique = 0,
+        dentisteresidentenchirurgiebuccaleetmaxillofaciale,
+        etudianteenpratiquedesagefemme,
+        externe,
+        infirmierouinfirmierepraticiennespécialisee,
+        moniteurclinique,
+        resident
+    }
+}

@@ -1,0 +1,11 @@
+namespace DorleMex.Moneo.Commun.Model.Regles
+{
+    public enum LogMessageType
+    {
+        Info,
+        Error,
+        Warning,
+        RegleNonValide,
+        Exception
+    }
+}

@@ -1,0 +1,9 @@
+namespace DorleMex.Moneo.Commun.Model
+{
+    public class Authentification
+    {
+        public string agency;
+        public string password;
+        public string username;
+    }
+}

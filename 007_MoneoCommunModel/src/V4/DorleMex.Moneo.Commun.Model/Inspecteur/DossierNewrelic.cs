@@ -1,0 +1,6 @@
+namespace DorleMex.Moneo.Commun.Model.Inspecteur
+{
+    public class DossierNewrelic : DossierEnquete
+    {
+    }
+}

@@ -1,0 +1,86 @@
+using DorleMex.Moneo.Commun.Model;
+using DorleMex.Moneo.Commun.Model.Enumeration;
+using DorleMex.Moneo.Commun.Model.Validation;
+using DorleMex.Moneo.Validation.Commun.Model;
+using DorleMex.Moneo.Validation.Commun.Model.Enumeration;
+using DorleMex.Moneo.Validation.Commun.Properties;
+using System;
+
+namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
+{
+    public class DorlemexDureeInterventionInvalideValideur : ValideurBase
+    {
+        #region Methodes
+
+        protected override string ValidationType { get { return "dorlemexDureeInterventionInvalide"; } }
+
+        protected override bool ValidationEstEligibleParLigneFacture(ContexteValidation contexte, ContexteValideur contexteValideur)
+        {
+            return ValidationEstEligibleParCodeFacturation(contexte, contexteValideur);
+        }
+
+        /// <summary>
+        /// Valide la régle contenue dans un ContexteValideur pour une facture, en vérifiant la condition
+        /// </summary>
+        /// <param name="contexte">Contexte de validation.</param>
+        /// <param name="contexteValideur">Contexte du valideur spécifique en cours d'utilisation.</param>
+        /// <returns>
+        ///     <c>true</c> Si la régle de validation est respectée pour la facture, sinon<c>false</c>.
+        /// </returns>
+        /// <seealso cref="DorleMex.Moneo.Validation.Commun.Valideur.ValideurBase.ValiderRegleParFacture(DorleMex.Moneo.Validation.Commun.Model.ContexteValidation, DorleMex.Moneo.Validation.Commun.Valideur.ContexteValideur)" />
+        protected override bool ValiderRegleParFacture(ContexteValidation contexte, ContexteValideur contexteValideur)
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// Valide la régle contenue dans un ContexteValideur pour une ligne de facture, en vérifiant la condition
+        /// </summary>
+        /// <param name="contexte">Contexte de validation.</param>
+        /// <param name="contexteValideur">Contexte du valideur spécifique en cours d'utilisation.</param>
+        /// <returns>
+        ///     <c>true</c> Si la régle de validation est respectée pour la ligne de facture, sinon<c>false</c>.
+        /// </returns>
+        /// <seealso cref="DorleMex.Moneo.Validation.Commun.Valideur.ValideurBase.ValiderRegleParLignesFacture(DorleMex.Moneo.Validation.Commun.Model.ContexteValidation, DorleMex.Moneo.Validation.Commun.Valideur.ContexteValideur)" />
+        protected override bool ValiderRegleParLignesFacture(ContexteValidation contexte, ContexteValideur contexteValideur)
+        {
+            var ligneFacture = contexteValideur.LigneFactureEnCours;
+
+            if (ligneFacture.DateService == null)
+                return true;
+
+            if (!DateTime.TryParse(ligneFacture.HeureDebutService, out DateTime heureDebutService))
+                return true;
+
+            if (ligneFacture.DateFinService == null)
+                return true;
+
+            if (!DateTime.TryParse(ligneFacture.HeureFinService, out DateTime heureFinService))
+                return true;
+
+            var dateHeureDebutService = ligneFacture.DateService.Value;
+            dateHeureDebutService = dateHeureDebutService.Add(heureDebutService.TimeOfDay);
+
+            var dateHeureFinService = ligneFacture.DateFinService.Value;
+            dateHeureFinService = dateHeureFinService.Add(heureFinService.TimeOfDay);
+
+            var duree = dateHeureFinService - dateHeureDebutService;
+            if (duree.TotalMinutes % 15 == 0)
+                return true;
+
+            var nombreUnites = Math.Round(duree.TotalMinutes / 15);
+            contexteValideur.Description = Resources.DorlemexDureeInterventionInvalideValideurDescription;
+            contexteValideur.Message = string.Format(Resources.DorlemexDureeInterventionInvalideValideurMessage, CodeFacturation.CodeToString(ligneFacture.CodeFacturation), nombreUnites * 15);
+            contexteValideur.Propriete = ValidationPropriete.Value(ValidationProprieteEnumeration.LigneFactureDateService, ligneFacture);
+            contexteValideur.Suggestion = new Suggestion
+            {
+                TypeSuggestion = "suggestionRemplacement",
+                NouvelleDateFinService = ligneFacture.DateFinService,
+                NouvelleHeureFinService = heureDebutService.AddMinutes(nombreUnites * 15).ToString("HH:mm")
+            };
+
+            return false;
+        }
+        #endregion Methodes
+    }
+}

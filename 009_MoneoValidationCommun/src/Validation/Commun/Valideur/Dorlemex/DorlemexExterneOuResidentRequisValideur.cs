@@ -1,0 +1,64 @@
+using DorleMex.Moneo.Commun.Model;
+using DorleMex.Moneo.Commun.Model.Enumeration;
+using DorleMex.Moneo.Validation.Commun.Model;
+using DorleMex.Moneo.Validation.Commun.Model.Enumeration;
+using DorleMex.Moneo.Validation.Commun.Properties;
+using System.Linq;
+
+namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
+{
+    public class DorlemexExterneOuResidentRequisValideur : ValideurBase
+    {
+        #region Methodes
+
+        protected override string ValidationType { get { return "dorlemexExterneOuResidentRequis"; } }
+
+        protected override bool ValidationEstEligibleParLigneFacture(ContexteValidation contexte, ContexteValideur contexteValideur)
+        {
+            return ValidationEstEligibleParLigneFactureBase(contexte, contexteValideur);
+        }
+
+        /// <summary>
+        /// Valide la régle contenue dans un ContexteValideur pour une facture, en vérifiant la condition
+        ///     Externe ou résident doit être inscrit
+        /// </summary>
+        /// <param name="contexte">Contexte de validation.</param>
+        /// <param name="contexteValideur">Contexte du valideur spécifique en cours d'utilisation.</param>
+        /// <returns>
+        ///     <c>true</c> Si la régle de validation est respectée pour la facture, sinon<c>false</c>.
+        /// </returns>
+        /// <seealso cref="DorleMex.Moneo.Validation.Commun.Valideur.ValideurBase.ValiderRegleParFacture(DorleMex.Moneo.Validation.Commun.Model.ContexteValidation, DorleMex.Moneo.Validation.Commun.Valideur.ContexteValideur)" />
+        protected override bool ValiderRegleParFacture(ContexteValidation contexte, ContexteValideur contexteValideur)
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// Valide la régle contenue dans un ContexteValideur pour une ligne de facture, en vérifiant la condition
+        ///     Externe ou résident doit être inscrit
+        /// </summary>
+        /// <param name="contexte">Contexte de validation.</param>
+        /// <param name="contexteValideur">Contexte du valideur spécifique en cours d'utilisation.</param>
+        /// <returns>
+        ///     <c>true</c> Si la régle de validation est respectée pour la ligne de facture, sinon<c>false</c>.
+        /// </returns>
+        /// <seealso cref="DorleMex.Moneo.Validation.Commun.Valideur.ValideurBase.ValiderRegleParLignesFacture(DorleMex.Moneo.Validation.Commun.Model.ContexteValidation, DorleMex.Moneo.Validation.Commun.Valideur.ContexteValideur)" />
+        protected override bool ValiderRegleParLignesFacture(ContexteValidation contexte, ContexteValideur contexteValideur)
+        {
+            if (!string.IsNullOrEmpty(contexte?.Portee?.IdClientFactureLigne))
+                return true;
+
+            var ligneFacture = contexteValideur.LigneFactureEnCours;
+
+            var personnesAutreQuePatient = contexte?.Facture?.PersonnesAutreQuePatient;
+            if (personnesAutreQuePatient != null && personnesAutreQuePatient.Any(paqp => paqp.TypePersonne == "externe" || paqp.TypePersonne == "resident"))
+                return true;
+
+            contexteValideur.Description = Resources.DorlemexExterneOuResidentRequisValideurDescription;
+            contexteValideur.Message = string.Format(Resources.DorlemexExterneOuResidentRequisValideurMessage, CodeFacturation.CodeToString(ligneFacture?.CodeFacturation));
+            contexteValideur.Propriete = ValidationPropriete.Value(ValidationProprieteEnumeration.FacturePersonnesAutreQuePatient);
+            return false;
+        }
+        #endregion Methodes
+    }
+}

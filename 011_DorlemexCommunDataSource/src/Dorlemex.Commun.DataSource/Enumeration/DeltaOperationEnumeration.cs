@@ -1,0 +1,9 @@
+namespace Dorlemex.Commun.DataSource.Enumeration
+{
+	public enum DeltaOperationEnumeration
+	{
+		add,
+		update,
+		delete
+	}
+}

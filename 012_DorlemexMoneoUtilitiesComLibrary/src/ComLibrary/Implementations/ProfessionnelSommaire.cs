@@ -1,0 +1,7 @@
+namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
+{
+    public class ProfessionnelSommaire
+    {
+
+    }
+}
