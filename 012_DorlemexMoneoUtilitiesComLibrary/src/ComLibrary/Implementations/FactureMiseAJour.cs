@@ -1,0 +1,122 @@
+using Dorlemex.MoneoUtilities.ComLibrary.Interfaces;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Runtime.Serialization;
+
+namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
+{
+    /// <summary>
+    /// Facture mise à jour : une facture en création plus sa révision, sa recevabilité, ses montants et ses messages.
+    /// </summary>
+    [Guid("E30DD2D0-C2A0-4599-A507-07E736EE2E55")]
+    [ClassInterface(ClassInterfaceType.None)]
+    [ComVisible(true)]
+    [DataContract(Name = "FactureMiseAJour")]
+    public class FactureMiseAJour : FactureCreation, IFactureMiseAJour
+    {
+        private List<MessageExplicatif> _messagesExplicatifs = new List<MessageExplicatif>();
+
+        /// <summary>
+        /// Faire une nouvelle révision (préliminaire => liquidation; liquidation => liquidation)
+        /// </summary>
+        [DataMember(Name = "nouvelleRevision", IsRequired = false)]
+        public bool NouvelleRevision { get; set; }
+
+        /// <summary>
+        /// Les lignes de la facture (envoyées dans lignesFacture)
+        /// </summary>
+        LigneFactureMiseAJour[] IFactureMiseAJour.LignesFacture
+        {
+            get { return LignesFacture?.OfType<LigneFactureMiseAJour>().ToArray(); }
+        }
+
+        public void AddLigneFacture(LigneFactureMiseAJour item)
+        {
+            base.AddLigneFacture(item);
+        }
+
+        /// <summary>
+        /// Code du statut de recevabilité
+        /// </summary>
+        [DataMember(Name = "statutRecevabilite", IsRequired = false)]
+        public string StatutRecevabilite { get; set; }
+
+        public string StrMontantTotalPreliminaire
+        {
+            get
+            {
+                if (MontantTotalPreliminaire.HasValue) return MontantTotalPreliminaire.Value.ToString();
+                else return string.Empty;
+            }
+            //Fonction SET de la property StrMontantTotalPreliminaire
+            set
+            {
+                int d;
+                if (int.TryParse(value, out d))
+                {
+                    MontantTotalPreliminaire = d;
+                }
+                else
+                {
+                    MontantTotalPreliminaire = null;
+                }
+            }
+        }
+
+        public string StrMontantTotalPaye
+        {
+            get
+            {
+                if (MontantTotalPaye.HasValue) return MontantTotalPaye.Value.ToString();
+                else return string.Empty;
+            }
+            //Fonction SET de la property StrMontantTotalPaye
+            set
+            {
+                int d;
+                if (int.TryParse(value, out d))
+                {
+                    MontantTotalPaye = d;
+                }
+                else
+                {
+                    MontantTotalPaye = null;
+                }
+            }
+        }
+
+        [DataMember(Name = "montantTotalPreliminaire", IsRequired = false)]
+        public int? MontantTotalPreliminaire { get; set; }
+
+        [DataMember(Name = "montantTotalPaye", IsRequired = false)]
+        public int? MontantTotalPaye { get; set; }
+
+        [DataMember(Name = "messagesExplicatifs", IsRequired = false)]
+        public MessageExplicatif[] MessagesExplicatifs
+        {
+            get
+            {
+                if (_messagesExplicatifs.Count > 0) return _messagesExplicatifs.ToArray();
+                else return null;
+            }
+        }
+
+        public void AddMessagesExplicatif(MessageExplicatif item)
+        {
+            _messagesExplicatifs.Add(item);
+        }
+
+        /// <summary>
+        /// Message à afficher à l'utilisateur.
+        /// </summary>
+        [DataMember(Name = "messageRamq", IsRequired = false)]
+        public string MessageRamq { get; set; }
+
+        public new void ClearLists()
+        {
+            base.ClearLists();
+            _messagesExplicatifs.Clear();
+        }
+    }
+}

@@ -1,0 +1,96 @@
+using Dorlemex.MoneoUtilities.ComLibrary.Interfaces;
+using System.Runtime.InteropServices;
+using System.Runtime.Serialization;
+
+namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
+{
+    /// <summary>
+    /// Ligne d'une facture mise à jour : une ligne saisie plus sa recevabilité et ses montants.
+    /// </summary>
+    [ClassInterface(ClassInterfaceType.None)]
+    [Guid("D45F0089-60A9-475D-8982-D60F5A32D78D")]
+    [ComVisible(true)]
+    [DataContract(Name = "LigneFactureMiseAJour")]
+    public class LigneFactureMiseAJour : LigneFactureSaisie, ILigneFactureMiseAJour
+    {
+        #region Properties
+
+        /// <summary>
+        /// Statut du recevabilite
+        /// </summary>
+        [DataMember(Name = "statutRecevabilite", IsRequired = false)]
+        public string StatutRecevabilite { get; set; }
+
+        /// <summary>
+        /// Montant Preliminaire
+        /// </summary>
+        public string StrMontantPreliminaire
+        {
+            get
+            {
+                if (MontantPreliminaire.HasValue)
+                    return MontantPreliminaire.Value.ToString();
+                else
+                    return string.Empty;
+            }
+            set
+            {
+                int d;
+                if (int.TryParse(value, out d))
+                {
+                    MontantPreliminaire = d;
+                }
+                else
+                {
+                    MontantPreliminaire = null;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Montant paye
+        /// </summary>
+        public string StrMontantPaye
+        {
+            get
+            {
+                if (MontantPaye.HasValue)
+                    return MontantPaye.Value.ToString();
+                else
+                    return string.Empty;
+            }
+            set
+            {
+                int d;
+                if (int.TryParse(value, out d))
+                {
+                    MontantPaye = d;
+                }
+                else
+                {
+                    MontantPaye = null;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Formule Calcul
+        /// </summary>
+        [DataMember(Name = "formuleCalcul", IsRequired = false)]
+        public string FormuleCalcul { get; set; }
+
+        /// <summary>
+        /// Montant Preliminaire
+        /// </summary>
+        [DataMember(Name = "montantPreliminaire", IsRequired = false)]
+        public int? MontantPreliminaire { get; set; }
+
+        /// <summary>
+        /// Montant paye
+        /// </summary>
+        [DataMember(Name = "montantPaye", IsRequired = false)]
+        public int? MontantPaye { get; set; }
+
+        #endregion
+    }
+}
