@@ -19,7 +19,7 @@ namespace DorleMex.Moneo.Commun.Controleur
                 IsCodeFacturationExclus = false,
                 IsElementContexteExclus = false,
                 CodesFacturation = new List<CodeFacturationValidation>(),
-                ElementsContexte = new List<ElementContexte>(),
+                ElementsContexte = new List<Model.Validation.ElementContexte>(),
                 NiveauHistorique = 0,
                 Regle = new Model.Validation.Regles.Regle()
             };
@@ -95,7 +95,7 @@ namespace DorleMex.Moneo.Commun.Controleur
             var refus = new Model.Validation.Exclusion()
             {
                 EstPublie = false,
-                Operation = OperationEnumeration.Refus,
+                Operation = OperationEnumeration.refus,
                 Version = 0
             };
             refus.CodeFacturation = CreerCodeFacturation(0, 0, null);
@@ -108,8 +108,8 @@ namespace DorleMex.Moneo.Commun.Controleur
             {
                 Code = code,
                 IsExclus = false,
-                Niveau = NiveauElementContexteEnumeration.Ambigu,
-                TypeFacture = TypeFactureEnumeration.Ambigu
+                Niveau = NiveauElementContexteEnumeration.ambigu,
+                TypeFacture = TypeFactureEnumeration.ambigu
             };
 
             regleElement.SpecialiteMedicale = new SpecialiteMedicale()

@@ -12,6 +12,9 @@ using System.IO;
 
 namespace DorleMex.Moneo.Client.DataSource.Controleur
 {
+    using Professionnel = DorleMex.Moneo.Client.DataSource.Model.Professionnel;
+    using Patient = DorleMex.Moneo.Client.DataSource.Model.Patient;
+    using Facture = DorleMex.Moneo.Client.DataSource.Model.Facture;
     public class MigrationControleur : DataBase
     {
         private static readonly string _caseFormat = "{0} = CASE WHEN {0} is not null THEN {1} ELSE {0} END";

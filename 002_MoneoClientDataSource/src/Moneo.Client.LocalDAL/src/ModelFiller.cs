@@ -15,6 +15,9 @@ using DorleMex.Moneo.Commun.Utils.Securite;
 
 namespace DorleMex.Moneo.Client.DataSource
 {
+	using Professionnel = DorleMex.Moneo.Client.DataSource.Model.Professionnel;
+	using Patient = DorleMex.Moneo.Client.DataSource.Model.Patient;
+	using Facture = DorleMex.Moneo.Client.DataSource.Model.Facture;
 	/// <summary>
 	/// Classe pour remplir les objets a partir des resultats retournes par la base de donnees
 	/// </summary>

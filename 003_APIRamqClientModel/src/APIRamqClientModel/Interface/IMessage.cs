@@ -1,4 +1,5 @@
 using System;
+using DorleMex.Moneo.Commun.Erreur;
 using System.Runtime.InteropServices;
 
 namespace DorleMex.Moneo.Client.Model.Interface

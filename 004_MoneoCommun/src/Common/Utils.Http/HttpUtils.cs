@@ -11,6 +11,7 @@ using System.Net.Http.Headers;
 using System.Text;
 using System.Threading.Tasks;
 using System.Web;
+using System.Web.Http;
 
 namespace DorleMex.Moneo.Commun.Utils.Http
 {
@@ -379,7 +380,7 @@ namespace DorleMex.Moneo.Commun.Utils.Http
             return RestJson<TReponse>(url, HttpMethod.Post, content, credential, baseAddress, timeout, cookies);
         }
 
-        public static string PostJson(string url, CredentialBase credential, object data, int timeout = 600000, Uri baseAddress = null, CookieCollection cookies = null)
+        public static string PostJson(string url, CredentialBase credential, object data = null, int timeout = 600000, Uri baseAddress = null, CookieCollection cookies = null)
         {
             return RestJson(url, HttpMethod.Post, SerializeContent(data), GetMoneoCredentialHeader(credential), baseAddress, timeout, cookies);
         }

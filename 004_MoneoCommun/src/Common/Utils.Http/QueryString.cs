@@ -16,14 +16,16 @@ namespace DorleMex.Moneo.Commun.Utils.Http
             _params = HttpUtility.ParseQueryString(string.Empty);
         }
 
-        public void Add(string name, object value)
+        public QueryString Add(string name, object value)
         {
             _params.Add(name, value?.ToString() ?? string.Empty);
+            return this;
         }
 
-        public void Set(string name, object value)
+        public QueryString Set(string name, object value)
         {
             _params.Set(name, value?.ToString() ?? string.Empty);
+            return this;
         }
 
         public override string ToString()

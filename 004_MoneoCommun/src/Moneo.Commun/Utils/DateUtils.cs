@@ -38,7 +38,7 @@ namespace DorleMex.Moneo.Commun.Utils
         /// <param name="value"></param>
         /// <param name="format">utilise le format "yyyy-MM-dd" (ISO)</param>
         /// <returns>Valeur convertie</returns>
-        public static string Format(DateTime value, string format = "yyyy-MM-dd")
+        public static string Format(this DateTime value, string format = "yyyy-MM-dd")
         {
             return value.ToString(format, CultureInfo.InvariantCulture);
         }
@@ -141,9 +141,19 @@ namespace DorleMex.Moneo.Commun.Utils
         /// </summary>
         /// <param name="date">Date à convertir</param>
         /// <returns>retourne null si la date est null</returns>
-        public static string ToDateString(DateTime? date)
+        public static string ToDateString(this DateTime? date)
         {
             return Format(date, "yyyy-MM-dd", null);
+        }
+
+        /// <summary>
+        /// Convertie la date ISO "2017-08-04"
+        /// </summary>
+        /// <param name="date">Date à convertir</param>
+        /// <returns>la date au format "yyyy-MM-dd"</returns>
+        public static string ToDateString(this DateTime date)
+        {
+            return Format(date, "yyyy-MM-dd");
         }
 
         /// <summary>

@@ -5,6 +5,8 @@ using System.Collections.Generic;
 
 namespace DorleMex.Moneo.Commun.Controleur.Interface
 {
+    using Validation = global::DorleMex.Moneo.Commun.Model.Validation.Validation;
+
     public interface ICacheControleur
     {
         void Initialiser(JournalUtils journalStatutInitialisation);

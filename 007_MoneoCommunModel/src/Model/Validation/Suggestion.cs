@@ -23,7 +23,7 @@ namespace DorleMex.Moneo.Commun.Model.Validation
         public Suggestion()
         {
             CodesFacturation = new List<CodeFacturation>();
-            ElementsContexte = new List<ElementContexte>();
+            ElementsContexte = new List<Model.ElementContexte>();
         }
 
         #endregion
@@ -34,7 +34,7 @@ namespace DorleMex.Moneo.Commun.Model.Validation
         public List<CodeFacturation> CodesFacturation { get; set; }
 
         [JsonProperty(PropertyName = "elementsContexte")]
-        public List<ElementContexte> ElementsContexte { get; set; }
+        public List<Model.ElementContexte> ElementsContexte { get; set; }
 
         public string TypeSuggestion { get; set; }
 
@@ -54,7 +54,7 @@ namespace DorleMex.Moneo.Commun.Model.Validation
 
         public string SupplementHeureFinService { get; set; }
 
-        public List<ElementContexte> SupplementElementsContextes { get; set; }
+        public List<Model.ElementContexte> SupplementElementsContextes { get; set; }
 
         public Patient Patient { get; set; }
 

@@ -10,6 +10,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Validation_Regles = DorleMex.Moneo.Commun.Model.Validation.Regles;
+using PeriodeAge = DorleMex.Moneo.Commun.Model.Validation.PeriodeAge;
 
 namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
 {

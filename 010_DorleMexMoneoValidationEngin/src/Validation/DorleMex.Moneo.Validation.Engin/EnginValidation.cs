@@ -9,9 +9,12 @@ using DorleMex.Moneo.Validation.Commun.Valideur;
 using DorleMex.Moneo.Validation.Commun.Valideur.Ramq;
 using System.Collections.Generic;
 using System.Linq;
+using ElementContexte = DorleMex.Moneo.Commun.Model.ElementContexte;
 
 namespace DorleMex.Moneo.Validation.Engin
 {
+    using Commun = global::DorleMex.Moneo.Commun;
+
     public class EnginValidation : ICommand
     {
         private ICacheControleur _cacheControleur;
@@ -49,7 +52,7 @@ namespace DorleMex.Moneo.Validation.Engin
 
             List<Commun.Model.Validation.Validation> validations = new List<Commun.Model.Validation.Validation>();
 
-            if (contexteValidation.Portee.Couverture == ValidationCouvertureEnumeration.CheminementCritique)
+            if (contexteValidation.Portee.Couverture == ValidationCouvertureEnumeration.patientNam)
             {
                 validations = this._cacheControleur.ListValidationBase().Where(v => v.Type == "dorlemexNamValide").ToList();
             }

@@ -18,6 +18,8 @@ using DorleMex.Moneo.Validation.Cache.Controleur.Interface;
 
 namespace DorleMex.Moneo.Client.DataSource.Controleur
 {
+    using ElementContexte = DorleMex.Moneo.Commun.Model.Validation.ElementContexte;
+
     public class ValidationCacheControleur : DataBase, IValidationCacheControleur
     {
         private static readonly ILog _log = LogManager.GetLogger(typeof(ValidationCacheControleur));
@@ -71,7 +73,7 @@ namespace DorleMex.Moneo.Client.DataSource.Controleur
             return SelectCodeFacturationVulnerabilite(connection, transaction).ToList().AsReadOnly();
         }
 
-        public IList<ElementContexte> ListElementContexteACopier()
+        public IList<Commun.Model.ElementContexte> ListElementContexteACopier()
         {
             using DbConnection connection = Connection;
             using DbTransaction transaction = connection.BeginTransaction();
@@ -455,7 +457,7 @@ namespace DorleMex.Moneo.Client.DataSource.Controleur
                 : codeFacturations.Select(r => r.CodeFacturationVulnerabilite).ToList().AsReadOnly();
         }
 
-        private IList<ElementContexte> SelectElementContexteACopier(DbConnection connection, DbTransaction transaction)
+        private IList<Commun.Model.ElementContexte> SelectElementContexteACopier(DbConnection connection, DbTransaction transaction)
         {
             _log.Info("DataBase: Lecture des elements de contexte à copier");
 
@@ -463,7 +465,7 @@ namespace DorleMex.Moneo.Client.DataSource.Controleur
 
             DbParameter[] parameters = new DbParameter[] { };
 
-            List<ElementContexte> elementContextes = ImportDataFactory.executeReader(connection, transaction, sql, parameters, reader => ImportDataFactory.Select(reader, record => new ElementContexte()
+            List<Commun.Model.ElementContexte> elementContextes = ImportDataFactory.executeReader(connection, transaction, sql, parameters, reader => ImportDataFactory.Select(reader, record => new Commun.Model.ElementContexte()
             {
                 Code = record.Get<int>("Code"),
                 SpecialiteMedicale = new SpecialiteMedicale()
@@ -473,7 +475,7 @@ namespace DorleMex.Moneo.Client.DataSource.Controleur
             })).ToList();
 
             return elementContextes.Count == 0
-                ? new List<ElementContexte>()
+                ? new List<Commun.Model.ElementContexte>()
                 : elementContextes.ToList().AsReadOnly();
         }
 

@@ -1,4 +1,5 @@
 using DorleMex.Moneo.Client.Model.Interface;
+using DorleMex.Moneo.Commun.Erreur;
 using System.Runtime.InteropServices;
 
 namespace DorleMex.Moneo.Client.Model

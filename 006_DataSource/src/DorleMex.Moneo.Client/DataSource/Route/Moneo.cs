@@ -18,6 +18,8 @@ using System.Runtime.Caching;
 
 namespace DorleMex.Moneo.Commun.DataSource.Route
 {
+    using Validation = global::DorleMex.Moneo.Commun.Model.Validation.Validation;
+
     public static class Moneo
     {
 

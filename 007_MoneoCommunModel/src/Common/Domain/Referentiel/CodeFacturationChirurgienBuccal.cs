@@ -289,4 +289,12 @@ namespace DorleMex.Commun.Ramq.Referentiel.CodeFacturation.ChirurgienBuccal {
             }
         }
     }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:ramq-gouv-qc-ca:RFP")]
+    public class cod_factVal_cod_factListe_attriListe_elm_mesur : ListeRfp {
+
+        [System.Xml.Serialization.XmlElementAttribute("elm_mesur")]
+        public cod_factVal_cod_factListe_attriListe_elm_mesurElm_mesur[] elm_mesur { get; set; }
+    }
 }

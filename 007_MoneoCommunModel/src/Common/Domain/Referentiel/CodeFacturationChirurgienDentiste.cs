@@ -445,4 +445,28 @@ namespace DorleMex.Commun.Ramq.Referentiel.CodeFacturation.ChirurgienDentiste {
             }
         }
     }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:ramq-gouv-qc-ca:RFP")]
+    public class cod_factVal_cod_factListe_attriListe_elm_mesur : ListeRfp {
+
+        [System.Xml.Serialization.XmlElementAttribute("elm_mesur")]
+        public cod_factVal_cod_factListe_attriListe_elm_mesurElm_mesur[] elm_mesur { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:ramq-gouv-qc-ca:RFP")]
+    public class cod_factVal_cod_factListe_attriListe_role : ListeRfp {
+
+        [System.Xml.Serialization.XmlElementAttribute("role")]
+        public cod_factVal_cod_factListe_attriListe_roleRole[] role { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:ramq-gouv-qc-ca:RFP")]
+    public class cod_factVal_cod_factListe_attriListe_per_age : ListeRfp {
+
+        [System.Xml.Serialization.XmlElementAttribute("per_age")]
+        public cod_factVal_cod_factListe_attriListe_per_agePer_age[] per_age { get; set; }
+    }
 }

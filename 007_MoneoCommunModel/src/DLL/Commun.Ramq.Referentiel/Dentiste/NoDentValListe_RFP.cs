@@ -58,4 +58,12 @@ namespace DorleMex.Commun.Ramq.Referentiel.Dentiste
             }
         }
     }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:ramq-gouv-qc-ca:RFP")]
+    public class no_dentVal_no_dent {
+
+        public string no_dent { get; set; }
+        public string des_no_dent { get; set; }
+    }
 }

@@ -58,4 +58,12 @@ namespace DorleMex.Commun.Ramq.Referentiel.Dentiste
             }
         }
     }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:ramq-gouv-qc-ca:RFP")]
+    public class rais_trait_dentaListe_rais_trait_denta {
+
+        public string cod_rais_trait_denta { get; set; }
+        public string des_rais_trait_denta { get; set; }
+    }
 }

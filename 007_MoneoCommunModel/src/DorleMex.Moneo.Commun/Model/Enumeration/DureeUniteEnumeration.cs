@@ -12,6 +12,10 @@ namespace DorleMex.Moneo.Commun.Model.Enumeration
         Heure,
         Minute,
         Sejour,
-        DimancheAuSamedi
+        DimancheAuSamedi,
+        Acte,
+        Visite,
+        Procedure,
+        ServiceUnite
     }
 }

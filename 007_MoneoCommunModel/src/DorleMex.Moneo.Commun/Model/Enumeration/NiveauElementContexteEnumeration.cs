@@ -4,6 +4,7 @@ namespace DorleMex.Moneo.Commun.Model.Enumeration
     {
         nonApplicable = 0,
         facture,
-        ligneFacture
+        ligneFacture,
+        ambigu
     }
 }

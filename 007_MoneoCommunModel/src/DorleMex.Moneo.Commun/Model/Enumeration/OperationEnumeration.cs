@@ -5,6 +5,7 @@ namespace DorleMex.Moneo.Commun.Model.Enumeration
         courant,
         ajouter,
         modifier,
-        supprimer
+        supprimer,
+        refus
     }
 }

@@ -4,6 +4,7 @@ namespace DorleMex.Moneo.Commun.Model.Enumeration
     {
         masculin = 0,
         feminin,
-        inconnu
+        inconnu,
+        Inconnu
     }
 }

@@ -16,6 +16,7 @@ namespace DorleMex.Moneo.Commun.Model.Enumeration
         infection,
         donneurNonQuebecois,
         soinsUrgentCarnetReclamation,
-        cnesst
+        cnesst,
+        RSSSUrgence
     }
 }

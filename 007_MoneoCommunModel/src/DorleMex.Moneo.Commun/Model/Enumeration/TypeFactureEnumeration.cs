@@ -9,6 +9,7 @@ namespace DorleMex.Moneo.Commun.Model.Enumeration
         servicesDentaireChirurgienDentiste,
         servicesDentaireChirurgienBuccal = 7,
         tarifHoraire,
-        remunerationMixte
+        remunerationMixte,
+        ambigu
     }
 }

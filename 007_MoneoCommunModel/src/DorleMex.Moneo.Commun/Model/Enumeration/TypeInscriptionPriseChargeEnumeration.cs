@@ -4,6 +4,7 @@ namespace DorleMex.Moneo.Commun.Model.Enumeration
     {
         inconnu = 0,
         gmf,
-        horsGmf
+        horsGmf,
+        MedecinEtSuiviGMF
     }
 }

@@ -16,6 +16,9 @@ namespace DorleMex.Moneo.Commun.Model.Enumeration
         lieudepartservicedomicile,
         lieutransfertpatient,
         lieuservicerenduparprofessionnel,
-        lieudepartdeplacement
+        lieudepartdeplacement,
+        R,
+        UniversiteAffiliee,
+        LieuOrigineDeConsultationADistance
     }
 }

@@ -8,6 +8,10 @@ namespace DorleMex.Moneo.Commun.Model.Enumeration
         externe,
         infirmierouinfirmierepraticiennespécialisee,
         moniteurclinique,
-        resident
+        resident,
+        E,
+        L,
+        InfirmierePraticienne,
+        Moniteur
     }
 }

@@ -23,6 +23,8 @@ namespace DorleMex.Moneo.Commun.Model.Enumeration
         chirurgiendentiste,
         specialistechirurgiebuccale,
         anesthesiologiste,
-        autres
+        autres,
+        Optometriste,
+        SageFemme
     }
 }

@@ -11,9 +11,12 @@ using DorleMex.Moneo.Commun.Model.Enumeration;
 using DorleMex.Moneo.Commun.Model.Validation;
 using DorleMex.Moneo.Commun.Utils;
 using DorleMex.Moneo.Validation.Cache.Controleur.Interface;
+using ElementContexte = DorleMex.Moneo.Commun.Model.ElementContexte;
 
 namespace DorleMex.Moneo.Validation.Cache.Controleur
 {
+    using Commun = global::DorleMex.Moneo.Commun;
+
     public class CacheControleur : ICacheControleur
     {
         private readonly IValidationCacheControleur _dataSource;
@@ -189,7 +192,7 @@ namespace DorleMex.Moneo.Validation.Cache.Controleur
 
             var v = new GetTypeValidationsRequete
             {
-                Version = VersionEnumeration.Production.ToString(),
+                Version = VersionEnumeration.courante.ToString(),
                 ExpandExclusions = false
             };
             var listTypeValidationServeur = Commun.DataSource.Route.Moneo.GetTypesValidation(v);
@@ -210,7 +213,7 @@ namespace DorleMex.Moneo.Validation.Cache.Controleur
             if (complet)
             {
                 listValidationAModifier =
-                    listValidationAMettreAJour.Where(o => o.Operation != OperationEnumeration.Supprimer).ToList();
+                    listValidationAMettreAJour.Where(o => o.Operation != OperationEnumeration.supprimer).ToList();
                 var listNumeroValidationCourant =
                     listValidationAModifier.Select(o => o.Numero).ToList();
 
@@ -222,9 +225,9 @@ namespace DorleMex.Moneo.Validation.Cache.Controleur
             else
             {
                 listValidationAModifier =
-                    listValidationAMettreAJour.Where(o => o.Operation != OperationEnumeration.Supprimer).ToList();
+                    listValidationAMettreAJour.Where(o => o.Operation != OperationEnumeration.supprimer).ToList();
                 listValidationASupprimer =
-                listValidationAMettreAJour.Where(o => o.Operation == OperationEnumeration.Supprimer).ToList();
+                listValidationAMettreAJour.Where(o => o.Operation == OperationEnumeration.supprimer).ToList();
             }
 
             _dataSource.ModifierValidations(listValidationAModifier);

@@ -7,7 +7,6 @@ using DorleMex.Moneo.Commun.Model.Validation;
 using DorleMex.Moneo.Validation.Commun.Properties;
 using DorleMex.Moneo.Validation.Commun.Model;
 using DorleMex.Moneo.Validation.Commun.Model.Enumeration;
-using DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex.Base;
 
 namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
 {

@@ -8,7 +8,6 @@ using DorleMex.Moneo.Commun.Model.Validation;
 using DorleMex.Moneo.Validation.Commun.Model;
 using DorleMex.Moneo.Validation.Commun.Model.Enumeration;
 using DorleMex.Moneo.Validation.Commun.Valideur.Filtre;
-using DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex.Base;
 using DorleMex.Moneo.Validation.Commun.Properties;
 
 namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex

@@ -1,14 +1,10 @@
 using AutoMapper;
-using DorleMex.Moneo.Commun.Controleur.Requete;
 using DorleMex.Moneo.Commun.Model;
 using DorleMex.Moneo.Commun.Model.Validation;
 using DorleMex.Moneo.Commun.Utils;
-using DorleMex.Moneo.Validation.Commun.Controleur.Requete;
 using DorleMex.Moneo.Validation.Commun.Model;
 using DorleMex.Moneo.Validation.Commun.Model.Enumeration;
 using DorleMex.Moneo.Validation.Commun.Valideur.Filtre;
-using DorleMex.Moneo.Validation.Commun.Valideur.FiltreSpecification;
-using DorleMex.Moneo.Validation.Commun.Valideur.Requete;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -70,7 +70,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
 
             // Si la ligne de facture est un supplément, vérifier que son code de facturation est vulnérable
             FiltreLigneFacture filtreLigneFacture = new FiltreLigneFacture();
-            filtreLigneFacture.ElementsContexte.Add(new Moneo.Commun.Model.Validation.ElementContexte(){ Code = (int)Commun.Model.Enumeration.ElementContexteEnumeration.Supplements });
+            filtreLigneFacture.ElementsContexte.Add(new Moneo.Commun.Model.Validation.ElementContexte(){ Code = (int)Moneo.Commun.Model.Enumeration.ElementContexteEnumeration.Supplements });
             if (filtreLigneFacture.Filtrer(contexteValideur.LigneFactureEnCours))
             {
                 CodeFacturationVulnerabilite codeFacturationVulnerabilite = this.CodeFacturationVulnerabiliteEligible(contexte, ligneFacture.CodeFacturation.Code);
@@ -92,7 +92,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
             // Peupler le contexte du valideur
             contexteValideur.Description = Properties.Resources.DorlemexPatientVulnerablePlus500InscriptionValideurDescription;
             contexteValideur.Message = string.Format(Properties.Resources.DorlemexPatientVulnerablePlus500InscriptionValideurMessage, CodeFacturation.CodeToString(ligneFacture.CodeFacturation));
-            contexteValideur.Propriete = ValidationPropriete.Value(Enumeration.ValidationProprieteEnumeration.LigneFactureCodeFacturationCode, ligneFacture);
+            contexteValideur.Propriete = ValidationPropriete.Value(Model.Enumeration.ValidationProprieteEnumeration.LigneFactureCodeFacturationCode, ligneFacture);
             List<CodeFacturation> codesFacturation = validation?.Regle?.Suggestion?.CodesFacturation?.ToList();
 
             // Peupler la suggestion

@@ -45,13 +45,13 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
             // Le code de facturation de la ligne possede un sexe incompatible avec le sexe du patient
             switch (regleSexeValidation)
             {
-                case SexeEnumeration.Masculin:
+                case SexeEnumeration.masculin:
                     contexteValideur.Description = Properties.Resources.DorlemexSexePatientValideurMasculinDescription;
                     contexteValideur.Message = string.Format(Properties.Resources.DorlemexSexePatientValideurMasculinMessage,
                         CodeFacturation.CodeToString(ligneFacture.CodeFacturation));
                     contexteValideur.Propriete = ValidationPropriete.Value(ValidationProprieteEnumeration.LigneFactureCodeFacturationCode, ligneFacture);
                     break;
-                case SexeEnumeration.Feminin:
+                case SexeEnumeration.feminin:
                     contexteValideur.Description = Properties.Resources.DorlemexSexePatientValideurFemininDescription;
                     contexteValideur.Message = string.Format(Properties.Resources.DorlemexSexePatientValideurFemininMessage,
                         CodeFacturation.CodeToString(ligneFacture.CodeFacturation));
@@ -59,7 +59,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
                     break;
 
                 default:
-                case SexeEnumeration.Inconnu:
+                case SexeEnumeration.inconnu:
                     contexteValideur.Description = Properties.Resources.DorlemexSexePatientValideurInconnuDescription;
                     contexteValideur.Message = string.Format(Properties.Resources.DorlemexSexePatientValideurInconnuDescription,
                         CodeFacturation.CodeToString(ligneFacture.CodeFacturation));

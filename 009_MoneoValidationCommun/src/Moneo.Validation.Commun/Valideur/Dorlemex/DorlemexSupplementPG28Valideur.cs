@@ -75,7 +75,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
 
             contexteValideur.Description = Properties.Resources.DorlemexSupplementPG28ValideurDescription;
 
-            contexteValideur.Propriete = ValidationPropriete.Value(Enumeration.ValidationProprieteEnumeration.LigneFactureCodeFacturationCode, ligneFacture);
+            contexteValideur.Propriete = ValidationPropriete.Value(Model.Enumeration.ValidationProprieteEnumeration.LigneFactureCodeFacturationCode, ligneFacture);
             contexteValideur.Message = string.Format(Properties.Resources.DorlemexSupplementPG28ValideurMessage, CodeFacturation.CodeToString(ligneFacture.CodeFacturation));
             contexteValideur.Suggestion = new Suggestion();
             contexteValideur.Suggestion.TypeSuggestion = "suggestionSupplement";

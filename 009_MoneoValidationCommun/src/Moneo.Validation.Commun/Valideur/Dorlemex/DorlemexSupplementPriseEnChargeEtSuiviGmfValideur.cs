@@ -105,7 +105,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
             contexteValideur.Description = Properties.Resources.DorlemexSupplementPriseEnChargeEtSuiviGmfValideurDescription;
 
             contexteValideur.Message = string.Format(Properties.Resources.DorlemexSupplementPriseEnChargeEtSuiviGmfValideurMessage, CodeFacturation.CodeToString(ligneFacture.CodeFacturation));
-            contexteValideur.Propriete = ValidationPropriete.Value(Enumeration.ValidationProprieteEnumeration.LigneFactureCodeFacturationCode, ligneFacture);
+            contexteValideur.Propriete = ValidationPropriete.Value(Model.Enumeration.ValidationProprieteEnumeration.LigneFactureCodeFacturationCode, ligneFacture);
 
             List<CodeFacturation> codesFacturation = validation?.Regle?.Suggestion?.CodesFacturation?.ToList();
 

@@ -66,7 +66,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
 
             // Role anahésiste ou Chirurgien principal
             int? role = ligne.Role;
-            if ( role != (int?)Personne.Ressource.Anesthesiste && role != (int?)Personne.Ressource.Chirurgien )
+            if ( role != FactureLigne.ROLE_2_ANESTHESIE && role != FactureLigne.ROLE_1_RESPONSABLE_ACTE_OU_CONSULTATION_RADIOLOGIE )
             {
                 return true;
             }

@@ -9,6 +9,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
     using DorleMex.Moneo.Validation.Commun.Properties;
     using System;
     using System.Collections.Generic;
+    using PeriodeAge = DorleMex.Moneo.Commun.Model.Validation.PeriodeAge;
 
     #endregion DorleMex
 

@@ -1,7 +1,5 @@
 using DorleMex.Moneo.Commun.Model;
 using DorleMex.Moneo.Commun.Model.Enumeration;
-using DorleMex.Moneo.Commun.Model.Enumeration.Utils;
-using DorleMex.Moneo.Commun.Model.IdSequence;
 using DorleMex.Moneo.Commun.Model.Utils;
 using DorleMex.Moneo.Validation.Commun.Model;
 using DorleMex.Moneo.Validation.Commun.Model.Enumeration;

@@ -53,9 +53,9 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
 			}
 
 			DateTime? patientDateNaissance = null;
-			if (NamUtils.ValiderNam(patientNam, ref patientDateNaissance))
+			if (NamUtils.ValiderNam(patientNam, out patientDateNaissance))
 			{
-				if (contexte.Portee.Couverture != ValidationCouvertureEnumeration.LigneFacture)
+				if (contexte.Portee.Couverture != ValidationCouvertureEnumeration.ligneFacture)
 				{
 					return true;
 				}

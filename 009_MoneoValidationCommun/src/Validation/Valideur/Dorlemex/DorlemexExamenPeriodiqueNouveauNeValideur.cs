@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 
+using DorleMex.Moneo.Commun.Model;
 using DorleMex.Moneo.Commun.Model.Enumeration;
 using DorleMex.Moneo.Commun.Model.Validation;
 using DorleMex.Moneo.Commun.Utils;
@@ -38,7 +39,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
 
         protected override bool ValiderRegleParLignesFacture(ContexteValidation contexte, ContexteValideur contexteValideur)
         {
-            Model.Validation validation = contexteValideur.ValidationEnCours;
+            Moneo.Commun.Model.Validation.Validation validation = contexteValideur.ValidationEnCours;
             FactureLigne ligneFacture = contexteValideur.LigneFactureEnCours;
 
             var dateNaissance = contexte?.Facture?.Patient?.DateNaissance;

@@ -43,7 +43,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
         protected override bool ValiderRegleParLignesFacture(ContexteValidation contexte, ContexteValideur contexteValideur)
         {
             FactureLigne ligneFacture = contexteValideur.LigneFactureEnCours;
-            Model.Validation validation = contexteValideur.ValidationEnCours;
+            Moneo.Commun.Model.Validation.Validation validation = contexteValideur.ValidationEnCours;
 
             if (contexte?.Facture?.DateEntree == null)
             {
@@ -95,7 +95,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
             return true;
         }
 
-        private List<CodeFacturation> FiltrerSuggestions(ContexteValidation contexte, FactureLigne ligneFacture, Model.Validation validation)
+        private List<CodeFacturation> FiltrerSuggestions(ContexteValidation contexte, FactureLigne ligneFacture, Moneo.Commun.Model.Validation.Validation validation)
         {
             var suggestions = validation.Regle.Suggestion.CodesFacturation.ToList();
 
@@ -159,7 +159,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
             return suggestions;
         }
 
-        protected bool ValiderRegleParLignesFactureParDateEntree(ContexteValidation contexte, FactureLigne ligneFacture, Model.Validation validation, out string message)
+        protected bool ValiderRegleParLignesFactureParDateEntree(ContexteValidation contexte, FactureLigne ligneFacture, Moneo.Commun.Model.Validation.Validation validation, out string message)
         {
             message = string.Empty;
 
@@ -213,7 +213,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
             return lignesFactureTrouvees.Count == 0;
         }
 
-        protected virtual bool ValiderRegleParLignesFactureUrgence(ContexteValidation contexte, Model.Validation validation, out string message)
+        protected virtual bool ValiderRegleParLignesFactureUrgence(ContexteValidation contexte, Moneo.Commun.Model.Validation.Validation validation, out string message)
         {
             message = string.Empty;
 

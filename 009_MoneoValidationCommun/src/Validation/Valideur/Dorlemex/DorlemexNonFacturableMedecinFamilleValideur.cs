@@ -1,3 +1,4 @@
+using DorleMex.Moneo.Commun.Model;
 using DorleMex.Moneo.Commun.Model.Enumeration;
 using DorleMex.Moneo.Commun.Model.Validation;
 

@@ -10,6 +10,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ElementContexte = DorleMex.Moneo.Commun.Model.ElementContexte;
+using PeriodeAge = DorleMex.Moneo.Commun.Model.Validation.PeriodeAge;
 
 namespace DorleMex.Moneo.Validation.Commun.Valideur
 {

@@ -56,4 +56,12 @@ namespace DorleMex.Commun.Ramq.Referentiel.ElementContexte.Omni
             }
         }
     }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:ramq-gouv-qc-ca:RFP")]
+    public class elm_contxVal_elm_contxUtil_elm_contxListe_cod_fact : ListeRfp {
+
+        [System.Xml.Serialization.XmlElementAttribute("val_cod_fact")]
+        public elm_contxVal_elm_contxUtil_elm_contxListe_cod_factVal_cod_fact[] val_cod_fact { get; set; }
+    }
 }

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
-using DorleMex.Moneo.Commun.Erreur.MoneoErreurHelper;
 using DorleMex.Moneo.Commun.Utils.Json;
 using System;
 using System.Collections.Generic;

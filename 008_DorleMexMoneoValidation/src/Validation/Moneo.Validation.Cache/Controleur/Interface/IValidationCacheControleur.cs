@@ -1,9 +1,12 @@
 using System.Collections.Generic;
 using DorleMex.Moneo.Commun.Model;
 using DorleMex.Moneo.Commun.Model.Validation;
+using ElementContexte = DorleMex.Moneo.Commun.Model.ElementContexte;
 
 namespace DorleMex.Moneo.Validation.Cache.Controleur.Interface
 {
+    using Commun = global::DorleMex.Moneo.Commun;
+
     /// <summary>
     /// Controlleur du cache de validations
     /// </summary>

@@ -30,17 +30,17 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Filtre
 
 		public void RafraichirFiltreNiveauHistorique(NiveauHistoriqueEnumeration NiveauHistorique, Facture facture)
 		{
-			if (NiveauHistorique != NiveauHistoriqueEnumeration.Etablissement && NiveauHistorique != NiveauHistoriqueEnumeration.SpecialiteMedicaleEtablissement)
+			if (NiveauHistorique != NiveauHistoriqueEnumeration.patientComplet && NiveauHistorique != NiveauHistoriqueEnumeration.specialiteMedicale)
 			{
 				this.FiltreProfessionnel.Licence = facture.Professionnel?.Licence;
 			}
 
-			if (NiveauHistorique != NiveauHistoriqueEnumeration.ProfessionnelSante && NiveauHistorique != NiveauHistoriqueEnumeration.SpecialiteMedicaleEtablissement)
+			if (NiveauHistorique != NiveauHistoriqueEnumeration.professionnel && NiveauHistorique != NiveauHistoriqueEnumeration.specialiteMedicale)
 			{
 				this.FiltrePatient.IdExterne = facture.Patient?.IdExterne;
 			}
 
-			if (NiveauHistorique == NiveauHistoriqueEnumeration.SpecialiteMedicaleEtablissement)
+			if (NiveauHistorique == NiveauHistoriqueEnumeration.specialiteMedicale)
 			{
 				// S'il y a le masque ETABLISSEMENT+SPE, il faut additionner la spécialité aux filtres
 				if (facture.Professionnel?.SpecialiteMedicale != null)

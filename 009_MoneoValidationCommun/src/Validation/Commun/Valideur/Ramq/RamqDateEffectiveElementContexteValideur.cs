@@ -4,6 +4,7 @@ using DorleMex.Moneo.Commun.Model.Validation;
 using DorleMex.Moneo.Validation.Commun.Model;
 using DorleMex.Moneo.Validation.Commun.Model.Enumeration;
 using CommonResources = DorleMex.Moneo.Validation.Commun.Properties.Resources;
+using ElementContexte = DorleMex.Moneo.Commun.Model.ElementContexte;
 
 namespace DorleMex.Moneo.Validation.Commun.Valideur.Ramq
 {

@@ -5,6 +5,7 @@ using DorleMex.Moneo.Validation.Commun.Model.Enumeration;
 using DorleMex.Moneo.Validation.Commun.Properties;
 using System;
 using System.Linq;
+using RoleProfessionnel = DorleMex.Moneo.Commun.Model.Validation.RoleProfessionnel;
 
 namespace DorleMex.Moneo.Validation.Commun.Valideur.Ramq
 {

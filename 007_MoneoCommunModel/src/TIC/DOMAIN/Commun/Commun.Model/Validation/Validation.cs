@@ -318,7 +318,7 @@ namespace DorleMex.Moneo.Commun.Model.Validation
                 return string.Empty;
 
             string regle = ParseUtils.ToSerializeObject(validation.Regle, Formatting.None, null);
-            string result = Utils.Securite.SecuriteUtils.GenererCodeHachage(regle);
+            string result = Commun.Utils.Securite.SecuriteUtils.GenererCodeHachage(regle);
 
             return result;
         }

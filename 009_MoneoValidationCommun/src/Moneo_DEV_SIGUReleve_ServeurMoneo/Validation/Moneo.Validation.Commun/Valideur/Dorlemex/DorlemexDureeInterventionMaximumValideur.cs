@@ -4,10 +4,6 @@ using DorleMex.Moneo.Commun.Model.Utils;
 using DorleMex.Moneo.Validation.Commun;
 using DorleMex.Moneo.Validation.Commun.Model;
 using DorleMex.Moneo.Validation.Commun.Model.Enumeration;
-using DorleMex.Moneo.Validation.Commun.Model.ModeFacturation;
-using DorleMex.Moneo.Validation.Commun.Model.ModeFacturation.Ramq;
-using DorleMex.Moneo.Validation.Commun.Model.ModeFacturation.Ramq.ModeFacturation;
-using DorleMex.Moneo.Validation.Commun.Model.Utils;
 using DorleMex.Moneo.Validation.Commun.Properties;
 using DorleMex.Moneo.Validation.Commun.Valideur;
 using System;
@@ -55,7 +51,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
                 return true;
             }
 
-            if (regle.Unite != DureeUniteEnumeration.Minutes)
+            if (regle.Unite != DureeUniteEnumeration.Minute)
             {
                 // Les unités de temps sont en minutes uniquement
                 return true;

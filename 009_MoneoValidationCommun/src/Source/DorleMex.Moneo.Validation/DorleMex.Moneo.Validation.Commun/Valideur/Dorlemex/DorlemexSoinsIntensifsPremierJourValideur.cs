@@ -1,4 +1,3 @@
-using DorleMex.Moneo.Commun.Interfaceur;
 using DorleMex.Moneo.Commun.Model;
 using DorleMex.Moneo.Commun.Model.Validation;
 using DorleMex.Moneo.Validation.Commun.Model;
@@ -14,7 +13,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
     {
         protected override string ValidationType
         {
-            get { return ValidationTypeEnumeration.DorlemexSoinsIntensifsPremierJour; }
+            get { return Moneo.Commun.Model.Validation.Validation.TYPE_VALIDATION_DORLEMEX_SOINS_INTESIFS_PREMIER_JOUR; }
         }
 
         protected override Boolean ValidationEstEligibleParLigneFacture(ContexteValidation contexte, ContexteValideur contexteValideur)
@@ -49,7 +48,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
                 if (codesFacturation != null && codesFacturation.Any())
                 {
                     contexteValideur.Suggestion = new Suggestion();
-                    contexteValideur.Suggestion.TypeSuggestion = SuggestionEnumeration.SuggestionRemplacement;
+                    contexteValideur.Suggestion.TypeSuggestion = Suggestion.CONST_TYPE_SUGGESTION_REMPLACEMENT;
                     contexteValideur.Suggestion.CodesFacturation.AddRange(codesFacturation);
                 }
                 return false;

@@ -1,4 +1,3 @@
-using DorleMex.Moneo.Commun.Interfaceur;
 using DorleMex.Moneo.Commun.Model;
 using DorleMex.Moneo.Commun.Model.Validation;
 using DorleMex.Moneo.Commun.Model.Validation.Regles;
@@ -15,7 +14,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
     {
         protected override string ValidationType
         {
-            get { return ValidationTypeEnumeration.DorlemexSupplementDureeReanimation; }
+            get { return Moneo.Commun.Model.Validation.Validation.TYPE_VALIDATION_DORLEMEX_SUPPLEMENT_DUREE_REANIMATION; }
         }
 
         protected override Boolean ValidationEstEligibleParLigneFacture(ContexteValidation contexte, ContexteValideur contexteValideur)
@@ -60,7 +59,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
             contexteValideur.Message = String.Format(Resources.DorlemexSupplementDureeReanimationValideurMessage, tempEcoule.TotalMinutes, CodeFacturation.CodeToString(codesFacturation.First()));
             contexteValideur.Propriete = ValidationPropriete.Value(ValidationProprieteEnumeration.LigneFactureDateService, ligneFacture);
             contexteValideur.Suggestion = new Suggestion();
-            contexteValideur.Suggestion.TypeSuggestion = SuggestionEnumeration.SuggestionSupplement;
+            contexteValideur.Suggestion.TypeSuggestion = Suggestion.CONST_TYPE_SUGGESTION_SUPPLEMENT;
             contexteValideur.Suggestion.CodesFacturation = codesFacturation;
 
             // Calculer le supplement de 15min par bloc depasse

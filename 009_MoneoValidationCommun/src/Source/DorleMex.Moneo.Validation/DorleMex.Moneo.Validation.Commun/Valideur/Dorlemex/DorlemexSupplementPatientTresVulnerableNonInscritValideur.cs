@@ -1,4 +1,3 @@
-using DorleMex.Moneo.Commun.Interfaceur;
 using DorleMex.Moneo.Commun.Model;
 using DorleMex.Moneo.Commun.Model.Validation;
 using DorleMex.Moneo.Commun.Model.Validation.Regles;
@@ -16,7 +15,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
     {
         protected override string ValidationType
         {
-            get { return ValidationTypeEnumeration.DorlemexSupplementPatientTresVulnerableNonInscrit; }
+            get { return Moneo.Commun.Model.Validation.Validation.TYPE_VALIDATION_DORLEMEX_SUPPLEMENT_PATIENT_TRES_VULNERABLE_NON_INSCRIT; }
         }
 
         protected override Boolean ValidationEstEligibleParLigneFacture(ContexteValidation contexte, ContexteValideur contexteValideur)
@@ -63,7 +62,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
             contexteValideur.Message = String.Format(Resources.DorlemexSupplementPatientTresVulnerableNonInscritValideurMessage, CodeFacturation.CodeToString(ligneFacture.CodeFacturation));
             contexteValideur.Propriete = ValidationPropriete.Value(ValidationProprieteEnumeration.LigneFactureCodeFacturationCode, ligneFacture);
             contexteValideur.Suggestion = new Suggestion();
-            contexteValideur.Suggestion.TypeSuggestion = SuggestionEnumeration.SuggestionSupplement;
+            contexteValideur.Suggestion.TypeSuggestion = Suggestion.CONST_TYPE_SUGGESTION_SUPPLEMENT;
             contexteValideur.Suggestion.CodesFacturation = validation?.Regle?.Suggestion?.CodesFacturation?.ToList();
             contexteValideur.Suggestion.SupplementDateService = ligneFacture.DateService;
             contexteValideur.Suggestion.SupplementHeureDebutService = ligneFacture.HeureDebutService;

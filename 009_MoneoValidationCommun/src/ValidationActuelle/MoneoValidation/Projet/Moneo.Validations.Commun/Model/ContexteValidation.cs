@@ -4,6 +4,7 @@ using DorleMex.Moneo.Commun.Model;
 using DorleMex.Moneo.Commun.Model.Enumeration;
 using DorleMex.Moneo.Commun.Model.Regles;
 using DorleMex.Moneo.Commun.Model.Validation;
+using ElementContexte = DorleMex.Moneo.Commun.Model.ElementContexte;
 
 namespace DorleMex.Moneo.Validation.Commun.Model
 {
@@ -12,7 +13,7 @@ namespace DorleMex.Moneo.Validation.Commun.Model
         protected GestionnaireRegle _gestionnaireRegle;
         public ContexteValidation()
         {
-            NiveauHistorique = NiveauHistoriqueEnumeration.Aucune;
+            NiveauHistorique = NiveauHistoriqueEnumeration.nonApplicable;
             HistoriqueFacture=new List<Facture>();
             _gestionnaireRegle = new GestionnaireRegle();
             Validations = new List<Moneo.Commun.Model.Validation.Validation>();

@@ -7,7 +7,7 @@ namespace DorleMex.Moneo.Validation.Commun.Model
     {
         public ValidationPortee()
         {
-            NiveauHistoriqueRequis = NiveauHistoriqueEnumeration.Aucune;
+            NiveauHistoriqueRequis = NiveauHistoriqueEnumeration.nonApplicable;
             Couverture = default( ValidationCouvertureEnumeration );
         }
         ///<summary>Le niveau d'historique nécessaire pour effectuer la validation</summary>

@@ -13,6 +13,8 @@ using System.Linq;
 
 namespace DorleMex.Moneo.Validation.Controleur
 {
+    using Commun = global::DorleMex.Moneo.Commun;
+
     /// <summary>
     /// Représente un contrôleur de la classe Validation
     /// </summary>
@@ -161,7 +163,7 @@ namespace DorleMex.Moneo.Validation.Controleur
                 {
                     m.Item2.CodesFacturation.RemoveAll(c => c.SpecialiteMedicale.NumeroEntente == numeroEntente);
                     m.Item2.CodesFacturation.AddRange(m.Item1.CodesFacturation);
-                    m.Item2.Operation = Commun.Model.Enumeration.OperationEnumeration.MODIFICATION;
+                    m.Item2.Operation = Commun.Model.Enumeration.OperationEnumeration.modifier;
                     result.Add(m.Item2);
                 }
             });
@@ -186,13 +188,13 @@ namespace DorleMex.Moneo.Validation.Controleur
                     if (v.CodesFacturation.Any(c => c.SpecialiteMedicale.NumeroEntente == numeroEntente))
                     {
                         v.CodesFacturation.RemoveAll(c => c.SpecialiteMedicale.NumeroEntente == numeroEntente);
-                        v.Operation = Commun.Model.Enumeration.OperationEnumeration.MODIFICATION;
+                        v.Operation = Commun.Model.Enumeration.OperationEnumeration.modifier;
                         result.Add(v);
                     }
                 }
                 else
                 {
-                    v.Operation = Commun.Model.Enumeration.OperationEnumeration.SUPPRESSION;
+                    v.Operation = Commun.Model.Enumeration.OperationEnumeration.supprimer;
                     result.Add(v);
                 }
             });
@@ -217,7 +219,7 @@ namespace DorleMex.Moneo.Validation.Controleur
                 {
                     m.Item2.ElementsContexte.RemoveAll(c => c.SpecialiteMedicale.NumeroEntente == numeroEntente);
                     m.Item2.ElementsContexte.AddRange(m.Item1.ElementsContexte);
-                    m.Item2.Operation = Commun.Model.Enumeration.OperationEnumeration.MODIFICATION;
+                    m.Item2.Operation = Commun.Model.Enumeration.OperationEnumeration.modifier;
                     result.Add(m.Item2);
                 }
             });
@@ -237,13 +239,13 @@ namespace DorleMex.Moneo.Validation.Controleur
                     if (v.ElementsContexte.Any(c => c.SpecialiteMedicale.NumeroEntente == numeroEntente))
                     {
                         v.ElementsContexte.RemoveAll(c => c.SpecialiteMedicale.NumeroEntente == numeroEntente);
-                        v.Operation = Commun.Model.Enumeration.OperationEnumeration.MODIFICATION;
+                        v.Operation = Commun.Model.Enumeration.OperationEnumeration.modifier;
                         result.Add(v);
                     }
                 }
                 else
                 {
-                    v.Operation = Commun.Model.Enumeration.OperationEnumeration.SUPPRESSION;
+                    v.Operation = Commun.Model.Enumeration.OperationEnumeration.supprimer;
                     result.Add(v);
                 }
             });
@@ -273,7 +275,7 @@ namespace DorleMex.Moneo.Validation.Controleur
                 {
                     m.Item2.SecteursActivite.RemoveAll(c => c.SpecialiteMedicale.NumeroEntente == numeroEntente);
                     m.Item2.SecteursActivite.AddRange(m.Item1.SecteursActivite);
-                    m.Item2.Operation = Commun.Model.Enumeration.OperationEnumeration.MODIFICATION;
+                    m.Item2.Operation = Commun.Model.Enumeration.OperationEnumeration.modifier;
 
                     result.Add(m.Item2);
                 }
@@ -300,13 +302,13 @@ namespace DorleMex.Moneo.Validation.Controleur
                     if (v.SecteursActivite.Any(c => c.SpecialiteMedicale.NumeroEntente == numeroEntente))
                     {
                         v.SecteursActivite.RemoveAll(c => c.SpecialiteMedicale.NumeroEntente == numeroEntente);
-                        v.Operation = Commun.Model.Enumeration.OperationEnumeration.MODIFICATION;
+                        v.Operation = Commun.Model.Enumeration.OperationEnumeration.modifier;
                         result.Add(v);
                     }
                 }
                 else
                 {
-                    v.Operation = Commun.Model.Enumeration.OperationEnumeration.SUPPRESSION;
+                    v.Operation = Commun.Model.Enumeration.OperationEnumeration.supprimer;
                     result.Add(v);
                 }
             });
@@ -328,7 +330,7 @@ namespace DorleMex.Moneo.Validation.Controleur
                 {
                     m.Item2.Localites.Clear();
                     m.Item2.Localites.AddRange(m.Item1.Localites);
-                    m.Item2.Operation = Commun.Model.Enumeration.OperationEnumeration.MODIFICATION;
+                    m.Item2.Operation = Commun.Model.Enumeration.OperationEnumeration.modifier;
                     result.Add(m.Item2);
                 }
             });
@@ -347,7 +349,7 @@ namespace DorleMex.Moneo.Validation.Controleur
                     return;
                 }
                 
-                v.Operation = Commun.Model.Enumeration.OperationEnumeration.SUPPRESSION;
+                v.Operation = Commun.Model.Enumeration.OperationEnumeration.supprimer;
                 result.Add(v);
             });
 
