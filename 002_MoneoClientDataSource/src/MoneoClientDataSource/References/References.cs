@@ -11,13 +11,13 @@ namespace DorleMex.Moneo.Client.DataSource.Model.Reference
         {
             switch (this.Operation)
             {
-                case DeltaOperationEnumeration.Ajout:
+                case DeltaOperationEnumeration.add:
                     return this.InsertStatement();
 
-                case DeltaOperationEnumeration.Edition:
+                case DeltaOperationEnumeration.update:
                     return this.UpdateStatement();
 
-                case DeltaOperationEnumeration.Suppression:
+                case DeltaOperationEnumeration.delete:
                     return this.DeleteStatement();
 
                 default: return null;

@@ -499,7 +499,7 @@ namespace DorleMex.Moneo.Client.DataSource.Controleur
                 {
                     NomGroupe = record.Get<string>("Nom"),
                     Code = record.Get<int?>("CodeFacturation"),
-                    SpecialiteMedicale = record.Get<string>("CodeFacturationCodeSpecialiteMedicale"),
+                    SpecialiteMedicale = record.Get<string>("CodeFacturationCodeSpecialite"),
                     NumeroEntente = record.Get<int>("CodeFacturationNumeroEntente")
                 },
             })).ToList();
@@ -574,7 +574,7 @@ namespace DorleMex.Moneo.Client.DataSource.Controleur
                 {
                     Numero = record.Get<long>("Numero"),
                     Code = record.Get<int?>("CodeFacturation"),
-                    SpecialiteMedicale = record.Get<string>("CodeFacturationSpecialiteMedicale"),
+                    SpecialiteMedicale = record.Get<string>("CodeFacturationSpecialite"),
                     NumeroEntente = record.Get<int>("CodeFacturationNumeroEntente"),
                     IsExclus = record.Get<short>("IsExclus"),
                 },
@@ -582,14 +582,14 @@ namespace DorleMex.Moneo.Client.DataSource.Controleur
                 {
                     Numero = record.Get<long>("Numero"),
                     Code = record.Get<int?>("ElementContexte"),
-                    SpecialiteMedicale = record.Get<string>("ElementContexteSpecialiteMedicale"),
+                    SpecialiteMedicale = record.Get<string>("ElementContexteSpecialite"),
                     NumeroEntente = record.Get<int>("ElementContexteNumeroEntente"),
                 },
                 SecteurActivite = new
                 {
                     Numero = record.Get<long>("Numero"),
                     Code = record.Get<string>("SecteurActivite"),
-                    SpecialiteMedicale = record.Get<string>("SecteurActiviteSpecialiteMedicale"),
+                    SpecialiteMedicale = record.Get<string>("SecteurActiviteSpecialite"),
                     NumeroEntente = record.Get<int>("SecteurActiviteNumeroEntente"),
                 },
                 Localite = new
