@@ -11,6 +11,15 @@ namespace DorleMex.Moneo.Commun.Utils.Http
     {
         readonly NameValueCollection _params;
 
+        /// <summary>
+        /// Sous Mono, l'encodeur par défaut lit la configuration web à son premier usage, ce qui remplace
+        /// la configuration de l'application hôte (AppSettings devient vide) : on fixe l'encodeur d'avance.
+        /// </summary>
+        static QueryString()
+        {
+            System.Web.Util.HttpEncoder.Current = new System.Web.Util.HttpEncoder();
+        }
+
         public QueryString()
         {
             _params = HttpUtility.ParseQueryString(string.Empty);
