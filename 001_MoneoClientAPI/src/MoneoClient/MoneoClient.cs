@@ -124,6 +124,7 @@ namespace DorleMex.Moneo.Client
         /// </summary>
         private void InitialiserMapper()
         {
+            Mapper.Reset();
             Mapper.Initialize(config =>
             {
                 config.CreateMap<DorleMex.Moneo.Commun.Model.SecteurActivite, Model.SecteurActivite>().ReverseMap();

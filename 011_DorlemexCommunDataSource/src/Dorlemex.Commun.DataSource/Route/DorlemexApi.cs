@@ -121,6 +121,7 @@ namespace Dorlemex.Commun.DataSource.Route
 				{
 					_baseAddress = requete.BaseAddress;
 					_credential = GetAuthentification(requete);
+					_jetonObtenu = true;
 				}
 				catch (Exception ex)
 				{

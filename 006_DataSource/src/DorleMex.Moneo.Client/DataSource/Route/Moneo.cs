@@ -797,6 +797,7 @@ namespace DorleMex.Moneo.Commun.DataSource.Route
                 try
                 {
                     _credential = GetAuthentification(idAgence, username, password);
+                    _isInit = true;
                 }
                 catch (Exception ex)
                 {
@@ -884,6 +885,7 @@ namespace DorleMex.Moneo.Commun.DataSource.Route
                 try
                 {
                     _credential = GetAuthentification(idAgence, username, password, token);
+                    _isInit = true;
                 }
                 catch (Exception ex)
                 {
