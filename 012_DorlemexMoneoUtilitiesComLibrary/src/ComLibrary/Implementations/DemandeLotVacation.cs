@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-using System.Linq;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
 
@@ -12,7 +10,7 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
     [DataContract(Name = "DemandeLotVacation")]
     public abstract class DemandeLotVacation
     {
-        private List<MessageExplicatif> _messageExplicatifs = new List<MessageExplicatif>();
+        private ListeTableau<MessageExplicatif> _messageExplicatifs = new ListeTableau<MessageExplicatif>();
 
         /// <summary>
         /// Distingue l'exercice d'un contexte professionnel.
@@ -63,37 +61,13 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
         [DataMember(Name = "messagesExplicatifs", IsRequired = false)]
         public MessageExplicatif[] MessagesExplicatifs
         {
-            get
-            {
-                if (_messageExplicatifs.Count > 0)
-                    return _messageExplicatifs.ToArray();
-                return null;
-            }
-            set
-            {
-                if (value != null)
-                {
-                    foreach (var item in value)
-                    {
-                        AddMessagesExplicatif(item);
-                    }
-                }
-                else
-                {
-                    _messageExplicatifs.Clear();
-                }
-            }
+            get { return _messageExplicatifs.Tableau; }
+            set { _messageExplicatifs.Tableau = value; }
         }
 
         public int CountMessagesExplicatifs
         {
-            get
-            {
-                if (MessagesExplicatifs != null)
-                    return MessagesExplicatifs.Count();
-                else
-                    return 0;
-            }
+            get { return _messageExplicatifs.Count; }
         }
 
         public MessageExplicatif GetMessageExplicatif(int index)

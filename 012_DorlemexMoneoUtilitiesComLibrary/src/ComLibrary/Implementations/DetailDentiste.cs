@@ -1,5 +1,4 @@
 using Dorlemex.MoneoUtilities.ComLibrary.Interfaces;
-using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
 
@@ -14,7 +13,7 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
     [DataContract(Name = "DetailDentiste")]
     public class DetailDentiste : IDetailDentiste
     {
-        private List<Medicament> _medicamentsConsommes = new List<Medicament>();
+        private ListeTableau<Medicament> _medicamentsConsommes = new ListeTableau<Medicament>();
 
         [DataMember(Name = "numeroDent", IsRequired = false)]
         public NumeroDent NumeroDent { get; set; }
@@ -40,13 +39,7 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
         [DataMember(Name = "medicamentsConsommes", IsRequired = false)]
         public Medicament[] MedicamentsConsommes
         {
-            get
-            {
-                if (_medicamentsConsommes.Count > 0)
-                    return _medicamentsConsommes.ToArray();
-                else
-                    return null;
-            }
+            get { return _medicamentsConsommes.Tableau; }
         }
 
         public void AddMedicamentConsomme(Medicament item)

@@ -1,4 +1,5 @@
 using Dorlemex.MoneoUtilities.ComLibrary.Interfaces;
+using DorleMex.Moneo.Commun.Utils;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
@@ -23,26 +24,7 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
         [DataMember(Name = "numeroCompteAdministratif", IsRequired = false)]
         public int? NumeroCompteAdministratif { get; set; }
 
-        public string StrNumeroCompteAdministratif
-        {
-            get
-            {
-                if (NumeroCompteAdministratif.HasValue) return NumeroCompteAdministratif.Value.ToString();
-                else return string.Empty;
-            }
-            set
-            {
-                int d;
-                if (int.TryParse(value, out d))
-                {
-                    NumeroCompteAdministratif = d;
-                }
-                else
-                {
-                    NumeroCompteAdministratif = null;
-                }
-            }
-        }
+        public string StrNumeroCompteAdministratif { get { return ParseUtils.ToString(NumeroCompteAdministratif); } set { NumeroCompteAdministratif = ParseUtils.ToNullableInt(value); } }
 
         [DataMember(Name = "paiements", IsRequired = false)]
         public ECPaiement[] Paiements { get; set; }

@@ -1,5 +1,5 @@
 using Dorlemex.MoneoUtilities.ComLibrary.Interfaces;
-using System.Collections.Generic;
+using DorleMex.Moneo.Commun.Utils;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
@@ -15,7 +15,7 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
     [DataContract(Name = "FactureMiseAJour")]
     public class FactureMiseAJour : FactureCreation, IFactureMiseAJour
     {
-        private List<MessageExplicatif> _messagesExplicatifs = new List<MessageExplicatif>();
+        private ListeTableau<MessageExplicatif> _messagesExplicatifs = new ListeTableau<MessageExplicatif>();
 
         /// <summary>
         /// Faire une nouvelle révision (préliminaire => liquidation; liquidation => liquidation)
@@ -42,49 +42,9 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
         [DataMember(Name = "statutRecevabilite", IsRequired = false)]
         public string StatutRecevabilite { get; set; }
 
-        public string StrMontantTotalPreliminaire
-        {
-            get
-            {
-                if (MontantTotalPreliminaire.HasValue) return MontantTotalPreliminaire.Value.ToString();
-                else return string.Empty;
-            }
-            //Fonction SET de la property StrMontantTotalPreliminaire
-            set
-            {
-                int d;
-                if (int.TryParse(value, out d))
-                {
-                    MontantTotalPreliminaire = d;
-                }
-                else
-                {
-                    MontantTotalPreliminaire = null;
-                }
-            }
-        }
+        public string StrMontantTotalPreliminaire { get { return ParseUtils.ToString(MontantTotalPreliminaire); } set { MontantTotalPreliminaire = ParseUtils.ToNullableInt(value); } }
 
-        public string StrMontantTotalPaye
-        {
-            get
-            {
-                if (MontantTotalPaye.HasValue) return MontantTotalPaye.Value.ToString();
-                else return string.Empty;
-            }
-            //Fonction SET de la property StrMontantTotalPaye
-            set
-            {
-                int d;
-                if (int.TryParse(value, out d))
-                {
-                    MontantTotalPaye = d;
-                }
-                else
-                {
-                    MontantTotalPaye = null;
-                }
-            }
-        }
+        public string StrMontantTotalPaye { get { return ParseUtils.ToString(MontantTotalPaye); } set { MontantTotalPaye = ParseUtils.ToNullableInt(value); } }
 
         [DataMember(Name = "montantTotalPreliminaire", IsRequired = false)]
         public int? MontantTotalPreliminaire { get; set; }
@@ -95,11 +55,7 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
         [DataMember(Name = "messagesExplicatifs", IsRequired = false)]
         public MessageExplicatif[] MessagesExplicatifs
         {
-            get
-            {
-                if (_messagesExplicatifs.Count > 0) return _messagesExplicatifs.ToArray();
-                else return null;
-            }
+            get { return _messagesExplicatifs.Tableau; }
         }
 
         public void AddMessagesExplicatif(MessageExplicatif item)

@@ -1,4 +1,5 @@
 using Dorlemex.MoneoUtilities.ComLibrary.Interfaces;
+using DorleMex.Moneo.Commun.Utils;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
 
@@ -22,58 +23,6 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
         public string StatutRecevabilite { get; set; }
 
         /// <summary>
-        /// Montant Preliminaire
-        /// </summary>
-        public string StrMontantPreliminaire
-        {
-            get
-            {
-                if (MontantPreliminaire.HasValue)
-                    return MontantPreliminaire.Value.ToString();
-                else
-                    return string.Empty;
-            }
-            set
-            {
-                int d;
-                if (int.TryParse(value, out d))
-                {
-                    MontantPreliminaire = d;
-                }
-                else
-                {
-                    MontantPreliminaire = null;
-                }
-            }
-        }
-
-        /// <summary>
-        /// Montant paye
-        /// </summary>
-        public string StrMontantPaye
-        {
-            get
-            {
-                if (MontantPaye.HasValue)
-                    return MontantPaye.Value.ToString();
-                else
-                    return string.Empty;
-            }
-            set
-            {
-                int d;
-                if (int.TryParse(value, out d))
-                {
-                    MontantPaye = d;
-                }
-                else
-                {
-                    MontantPaye = null;
-                }
-            }
-        }
-
-        /// <summary>
         /// Formule Calcul
         /// </summary>
         [DataMember(Name = "formuleCalcul", IsRequired = false)]
@@ -85,11 +34,15 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
         [DataMember(Name = "montantPreliminaire", IsRequired = false)]
         public int? MontantPreliminaire { get; set; }
 
+        public string StrMontantPreliminaire { get { return ParseUtils.ToString(MontantPreliminaire); } set { MontantPreliminaire = ParseUtils.ToNullableInt(value); } }
+
         /// <summary>
         /// Montant paye
         /// </summary>
         [DataMember(Name = "montantPaye", IsRequired = false)]
         public int? MontantPaye { get; set; }
+
+        public string StrMontantPaye { get { return ParseUtils.ToString(MontantPaye); } set { MontantPaye = ParseUtils.ToNullableInt(value); } }
 
         #endregion
     }

@@ -1,4 +1,5 @@
 using Dorlemex.MoneoUtilities.ComLibrary.Interfaces;
+using DorleMex.Moneo.Commun.Utils;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
 
@@ -25,25 +26,6 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
         /// <summary>
         ///     Numéro de la ligne de facture à corriger
         /// </summary>
-        public string StrNumeroLigne
-        {
-            get
-            {
-                if (NumeroLigne.HasValue) return NumeroLigne.Value.ToString();
-                else return string.Empty;
-            }
-            set
-            {
-                int d;
-                if (int.TryParse(value, out d))
-                {
-                    NumeroLigne = d;
-                }
-                else
-                {
-                    NumeroLigne = null;
-                }
-            }
-        }
+        public string StrNumeroLigne { get { return ParseUtils.ToString(NumeroLigne); } set { NumeroLigne = ParseUtils.ToNullableInt(value); } }
     }
 }

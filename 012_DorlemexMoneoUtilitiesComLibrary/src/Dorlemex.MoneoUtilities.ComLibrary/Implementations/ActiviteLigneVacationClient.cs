@@ -1,3 +1,4 @@
+using DorleMex.Moneo.Commun.Utils;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
 
@@ -12,51 +13,11 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
     {
         [DataMember(Name = "numeroReference", IsRequired = false)]
         public int? NumeroReference { get; set; }
-        public string StrNumeroReference
-        {
-            get
-            {
-                if (NumeroReference != null)
-                    return NumeroReference.Value.ToString();
-                return string.Empty;
-            }
-            set
-            {
-                int d;
-                if (int.TryParse(value, out d))
-                {
-                    NumeroReference = d;
-                }
-                else
-                {
-                    NumeroReference = null;
-                }
-            }
-        }
+        public string StrNumeroReference { get { return ParseUtils.ToString(NumeroReference); } set { NumeroReference = ParseUtils.ToNullableInt(value); } }
 
         [DataMember(Name = "nombreMinuteTravaillee", IsRequired = false)]
         public int? NombreMinuteTravaillee { get; set; }
-        public string StrNombreMinuteTravaillee
-        {
-            get
-            {
-                if (NombreMinuteTravaillee != null)
-                    return NombreMinuteTravaillee.Value.ToString();
-                return string.Empty;
-            }
-            set
-            {
-                int d;
-                if (int.TryParse(value, out d))
-                {
-                    NombreMinuteTravaillee = d;
-                }
-                else
-                {
-                    NombreMinuteTravaillee = null;
-                }
-            }
-        }
+        public string StrNombreMinuteTravaillee { get { return ParseUtils.ToString(NombreMinuteTravaillee); } set { NombreMinuteTravaillee = ParseUtils.ToNullableInt(value); } }
 
         [DataMember(Name = "activite", IsRequired = false)]
         public ActiviteVacationClient Activite { get; set; }

@@ -1,5 +1,4 @@
 using Dorlemex.MoneoUtilities.ComLibrary.Interfaces;
-using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
 
@@ -14,17 +13,12 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
     [DataContract(Name = "FactureMixteClient")]
     public class FactureMixteClient : FactureVacationClient, IFactureMixteClient
     {
-        private List<LigneMixteClient> _lignesMixteClient = new List<LigneMixteClient>();
+        private ListeTableau<LigneMixteClient> _lignesMixteClient = new ListeTableau<LigneMixteClient>();
 
         [DataMember(Name = "lignes", IsRequired = false)]
         public LigneMixteClient[] LignesMixteClient
         {
-            get
-            {
-                if (_lignesMixteClient.Count > 0)
-                    return _lignesMixteClient.ToArray();
-                return null;
-            }
+            get { return _lignesMixteClient.Tableau; }
         }
 
         public void AddLigneMixteClient(LigneMixteClient item)

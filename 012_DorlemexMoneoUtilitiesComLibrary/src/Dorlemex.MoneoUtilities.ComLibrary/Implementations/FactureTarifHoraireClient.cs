@@ -1,5 +1,4 @@
 using Dorlemex.MoneoUtilities.ComLibrary.Interfaces;
-using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
 
@@ -14,17 +13,12 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
     [DataContract(Name = "FactureTarifHoraireClient")]
     public class FactureTarifHoraireClient : FactureVacationClient, IFactureTarifHoraireClient
     {
-        private List<LigneTarifHoraireClient> _lignesTarifHoraireClient = new List<LigneTarifHoraireClient>();
+        private ListeTableau<LigneTarifHoraireClient> _lignesTarifHoraireClient = new ListeTableau<LigneTarifHoraireClient>();
 
         [DataMember(Name = "lignes", IsRequired = false)]
         public LigneTarifHoraireClient[] LignesTarifHoraireClient
         {
-            get
-            {
-                if (_lignesTarifHoraireClient.Count > 0)
-                    return _lignesTarifHoraireClient.ToArray();
-                return null;
-            }
+            get { return _lignesTarifHoraireClient.Tableau; }
         }
 
         public void AddLigneTarifHoraireClient(LigneTarifHoraireClient item)

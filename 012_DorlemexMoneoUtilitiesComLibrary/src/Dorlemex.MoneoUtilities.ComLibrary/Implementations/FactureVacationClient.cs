@@ -1,3 +1,4 @@
+using DorleMex.Moneo.Commun.Utils;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
 
@@ -36,27 +37,7 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
 
         [DataMember(Name = "totalMinuteTravaillee", IsRequired = false)]
         public int? TotalMinuteTravaillee { get; set; }
-        public string StrTotalMinuteTravaillee
-        {
-            get
-            {
-                if (TotalMinuteTravaillee != null)
-                    return TotalMinuteTravaillee.Value.ToString();
-                return string.Empty;
-            }
-            set
-            {
-                int d;
-                if (int.TryParse(value, out d))
-                {
-                    TotalMinuteTravaillee = d;
-                }
-                else
-                {
-                    TotalMinuteTravaillee = null;
-                }
-            }
-        }
+        public string StrTotalMinuteTravaillee { get { return ParseUtils.ToString(TotalMinuteTravaillee); } set { TotalMinuteTravaillee = ParseUtils.ToNullableInt(value); } }
 
         [DataMember(Name = "considerationSpeciale", IsRequired = false)]
         public string ConsiderationSpeciale { get; set; }

@@ -1,5 +1,4 @@
 using Dorlemex.MoneoUtilities.ComLibrary.Interfaces;
-using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
 
@@ -14,7 +13,7 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
     [DataContract(Name = "Inscription")]
     public class Inscription : IInscription
     {
-        private List<QuestionInscription> _questions = new List<QuestionInscription>();
+        private ListeTableau<QuestionInscription> _questions = new ListeTableau<QuestionInscription>();
 
         [DataMember(Name = "patient", IsRequired = false)]
         public Patient Patient { get; set; }
@@ -25,13 +24,7 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
         [DataMember(Name = "questions", IsRequired = false)]
         public QuestionInscription[] Questions
         {
-            get
-            {
-                if (_questions.Count > 0)
-                    return _questions.ToArray();
-                else
-                    return null;
-            }
+            get { return _questions.Tableau; }
         }
 
         public int QuestionsCount

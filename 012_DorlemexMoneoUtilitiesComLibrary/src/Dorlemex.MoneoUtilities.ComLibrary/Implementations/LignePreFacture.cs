@@ -1,4 +1,5 @@
 using Dorlemex.MoneoUtilities.ComLibrary.Interfaces;
+using DorleMex.Moneo.Commun.Utils;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
@@ -59,28 +60,7 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
         /// <summary>
         /// Montant perçu
         /// </summary>
-        public string StrMontantPercu
-        {
-            get
-            {
-                if (MontantPercu.HasValue)
-                    return MontantPercu.Value.ToString();
-                else
-                    return string.Empty;
-            }
-            set
-            {
-                int d;
-                if (int.TryParse(value, out d))
-                {
-                    MontantPercu = d;
-                }
-                else
-                {
-                    MontantPercu = null;
-                }
-            }
-        }
+        public string StrMontantPercu { get { return ParseUtils.ToString(MontantPercu); } set { MontantPercu = ParseUtils.ToNullableInt(value); } }
 
         [DataMember(Name = "dateDemandeReference", IsRequired = false)]
         public string DateDemandeReference { get; set; }

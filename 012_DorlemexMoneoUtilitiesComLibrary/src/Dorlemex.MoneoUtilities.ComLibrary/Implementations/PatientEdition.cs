@@ -1,4 +1,5 @@
 using Dorlemex.MoneoUtilities.ComLibrary.Interfaces;
+using DorleMex.Moneo.Commun.Utils;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
 
@@ -31,25 +32,6 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
         /// <summary>
         ///     Numéro d'assurance sociale
         /// </summary>
-        public string StrNas
-        {
-            get
-            {
-                if (Nas.HasValue) return Nas.Value.ToString();
-                else return string.Empty;
-            }
-            set
-            {
-                int d;
-                if (int.TryParse(value, out d))
-                {
-                    Nas = d;
-                }
-                else
-                {
-                    Nas = null;
-                }
-            }
-        }
+        public string StrNas { get { return ParseUtils.ToString(Nas); } set { Nas = ParseUtils.ToNullableInt(value); } }
     }
 }

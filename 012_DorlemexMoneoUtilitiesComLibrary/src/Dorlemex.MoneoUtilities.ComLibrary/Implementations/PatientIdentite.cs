@@ -1,4 +1,4 @@
-using System.Collections.Generic;
+using DorleMex.Moneo.Commun.Utils;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
 
@@ -12,7 +12,7 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
     [DataContract(Name = "PatientIdentite")]
     public abstract class PatientIdentite : PriseEnChargePatient
     {
-        private List<CodeVulnerabilite> _codeVulnerabilites = new List<CodeVulnerabilite>();
+        private ListeTableau<CodeVulnerabilite> _codeVulnerabilites = new ListeTableau<CodeVulnerabilite>();
 
         [DataMember(Name = "nom", IsRequired = false)]
         public string Nom { get; set; }
@@ -47,50 +47,13 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
         /// <summary>
         ///     Rang de naissance du bénéficiaire
         /// </summary>
-        public string StrOrdreNaissance
-        {
-            get
-            {
-                if (OrdreNaissance.HasValue) return OrdreNaissance.Value.ToString();
-                else return string.Empty;
-            }
-            set
-            {
-                int d;
-                if (int.TryParse(value, out d))
-                {
-                    OrdreNaissance = d;
-                }
-                else
-                {
-                    OrdreNaissance = null;
-                }
-            }
-        }
+        public string StrOrdreNaissance { get { return ParseUtils.ToString(OrdreNaissance); } set { OrdreNaissance = ParseUtils.ToNullableInt(value); } }
 
         [DataMember(Name = "codeVulnerabilites", IsRequired = false)]
         public CodeVulnerabilite[] CodeVulnerabilites
         {
-            get
-            {
-                if (_codeVulnerabilites.Count > 0)
-                    return _codeVulnerabilites.ToArray();
-                return null;
-            }
-            set
-            {
-                if (value != null)
-                {
-                    foreach (var item in value)
-                    {
-                        AddCodeVulnerabilite(item);
-                    }
-                }
-                else
-                {
-                    _codeVulnerabilites.Clear();
-                }
-            }
+            get { return _codeVulnerabilites.Tableau; }
+            set { _codeVulnerabilites.Tableau = value; }
         }
 
         public int CodeVulnerabilitesCount

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
 
@@ -12,7 +11,7 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
     [DataContract(Name = "PatientInscrit")]
     public abstract class PatientInscrit : PatientIdentite
     {
-        private List<Particularite> _particularites = new List<Particularite>();
+        private ListeTableau<Particularite> _particularites = new ListeTableau<Particularite>();
 
         [DataMember(Name = "idExterne", IsRequired = false)]
         public string IdExterne { get; set; }
@@ -41,26 +40,8 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
         [DataMember(Name = "particularites", IsRequired = false)]
         public Particularite[] Particularites
         {
-            get
-            {
-                if (_particularites.Count > 0)
-                    return _particularites.ToArray();
-                return null;
-            }
-            set
-            {
-                if (value != null)
-                {
-                    foreach (var item in value)
-                    {
-                        AddParticularite(item);
-                    }
-                }
-                else
-                {
-                    _particularites.Clear();
-                }
-            }
+            get { return _particularites.Tableau; }
+            set { _particularites.Tableau = value; }
         }
 
         public int ParticularitesCount
