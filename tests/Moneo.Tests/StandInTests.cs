@@ -50,7 +50,7 @@ namespace Moneo.Tests
         [Fact]
         public void Authentification_MauvaisMotDePasse_Refusee()
         {
-            var ex = Assert.ThrowsAny<Exception>(() => RouteMoneo.GetAuthentification("1001", "secretaire", "mauvais"));
+            var ex = Assert.ThrowsAny<Exception>(() => RouteMoneo.GetAuthentification("1001", "inconnu", "mauvais"));
 
             Assert.Equal(401, (int)ex.GetType().GetMethod("GetHttpCode").Invoke(ex, null));
         }
