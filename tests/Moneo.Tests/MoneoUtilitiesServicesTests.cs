@@ -106,7 +106,7 @@ namespace Moneo.Tests
         public void Historique_vers_Service_Bus_injoignable_retourne_l_erreur()
         {
             var erreur = _utilitaires.PostFacturesHistorique("Endpoint=sb://127.0.0.1/;SharedAccessKeyName=envoi;SharedAccessKey=Y2xl", new HistoriqueFactures { IdAgence = Agence });
-            Assert.Contains("ServiceBus", erreur);
+            Assert.Contains("ServiceBusCommunicationException", erreur);
         }
 
         [Fact]
