@@ -36,11 +36,12 @@
 //   api.agence(req, id)      l'agence id du magasin, si c'est celle du jeton (403 / 404 sinon)
 //   api.page(liste, indiceDepart, maxResultats, cle)   { [cle], autresResultatsDisponibles, indiceDepart }
 //   api.contient(texte, recherche), api.normaliser(texte), api.nouvelId()
+//   api.memeNam(a, b), api.estVrai(valeur), api.trouverOu404(liste, predicat, quoi)
 'use strict';
 const fs = require('fs');
 const path = require('path');
 const crypto = require('crypto');
-const { creerStandIn, erreur, json, texte, signer, normaliser, contient, page } = require('./standin');
+const { creerStandIn, erreur, json, texte, signer, normaliser, contient, memeNam, estVrai, trouverOu404, page } = require('./standin');
 
 const standIn = creerStandIn({
   nom: 'Moneo',
@@ -71,12 +72,6 @@ function agence(req, id) {
   return a;
 }
 
-const estVrai = (v) => String(v).toLowerCase() === 'true';
-const trouverOu404 = (liste, predicat, quoi) => {
-  const x = liste.find(predicat);
-  if (!x) throw erreur(404, `${quoi} introuvable`);
-  return x;
-};
 
 // #region Authentification
 route('POST', 'v1/securite/authentification', (req, p, q, body) => {
@@ -281,7 +276,7 @@ route('POST', 'v2/agence/{id}/facture/{idExterne}/concilier/nonRecevable', conci
 // #region Patients
 route('GET', 'v1/agences/{id}/patients', (req, { id }, q) => {
   const sexe = { masculin: 'M', feminin: 'F', inconnu: 'I' }[q.sexe];
-  const patients = agence(req, id).patients.filter((pt) => (!q.nam || normaliser(pt.nam).replace(/\s/g, '') === normaliser(q.nam).replace(/\s/g, ''))
+  const patients = agence(req, id).patients.filter((pt) => (!q.nam || memeNam(pt.nam, q.nam))
     && (!q.nom || normaliser(pt.nom).startsWith(normaliser(q.nom)))
     && (!q.prenom || normaliser(pt.prenom).startsWith(normaliser(q.prenom)))
     && (!q.dateNaissance || String(pt.dateNaissance || '').slice(0, 10) === q.dateNaissance)
@@ -305,7 +300,7 @@ route('POST', 'v1/agences/{id}/patients/{idExterne}/clean', (req, { id, idExtern
 // #region Crochet pour les routes de la partie 012 (stubs/moneo/utilities.js)
 if (fs.existsSync(path.join(__dirname, 'utilities.js'))) {
   require('./utilities')({
-    route, json, texte, erreur, page, contient, normaliser,
+    route, json, texte, erreur, page, contient, normaliser, memeNam, estVrai, trouverOu404,
     magasin,
     surChargement: standIn.surChargement,
     session: standIn.exigerSession,

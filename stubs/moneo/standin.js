@@ -26,6 +26,17 @@ const signer = (...parts) => crypto.createHash('sha256').update(['stand-in', ...
 /** Texte sans accents ni casse, pour les recherches. */
 const normaliser = (s) => String(s ?? '').normalize('NFD').replace(/[\u0300-\u036f]/g, '').toLowerCase();
 const contient = (valeur, recherche) => normaliser(valeur).includes(normaliser(recherche));
+/** Deux NAM égaux, sans égard aux accents, à la casse ni aux espaces. */
+const memeNam = (a, b) => normaliser(a).replace(/\s/g, '') === normaliser(b).replace(/\s/g, '');
+/** Un paramètre de requête « true » (sans égard à la casse). */
+const estVrai = (v) => String(v).toLowerCase() === 'true';
+
+/** L'élément de la liste qui répond au prédicat ; 404 « quoi introuvable » sinon. */
+function trouverOu404(liste, predicat, quoi) {
+  const x = liste.find(predicat);
+  if (!x) throw erreur(404, `${quoi} introuvable`);
+  return x;
+}
 
 /** Une page d'une liste : { [cle]: éléments, autresResultatsDisponibles, indiceDepart }. */
 function page(liste, debut, max, cle) {
@@ -150,4 +161,4 @@ function creerStandIn({ nom, fichierDefaut, session }) {
   };
 }
 
-module.exports = { creerStandIn, ErreurHttp, erreur, json, texte, signer, normaliser, contient, page };
+module.exports = { creerStandIn, ErreurHttp, erreur, json, texte, signer, normaliser, contient, memeNam, estVrai, trouverOu404, page };

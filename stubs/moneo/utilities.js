@@ -59,11 +59,9 @@ const DEPART = {
 const COMPTES = [{ agence: '1001', utilisateur: 'svcmediram-1001', motDePasse: 'svc1001' }];
 
 module.exports = function (api) {
-  const { route, json, erreur, page } = api;
+  const { route, json, erreur, page, estVrai, memeNam, trouverOu404 } = api;
   const maintenant = () => new Date().toISOString().slice(0, 19);
-  const estVrai = (v) => String(v).toLowerCase() === 'true';
   const jour = (d) => String(d || '').slice(0, 10);
-  const memeNam = (a, b) => api.normaliser(a).replace(/\s/g, '') === api.normaliser(b).replace(/\s/g, '');
   const copie = (x) => JSON.parse(JSON.stringify(x));
 
   api.surChargement((m) => {
@@ -91,8 +89,7 @@ module.exports = function (api) {
     return json({});
   });
   route('POST', 'v2/agence/{id}/systeme/fonction/{idExterneFonction}/confirmer', (req, { id, idExterneFonction }) => {
-    const f = (api.agence(req, id).fonctionsPermise || []).find((x) => x.idExterneFonction === idExterneFonction);
-    if (!f) throw erreur(404, 'Fonction permise introuvable');
+    const f = trouverOu404(api.agence(req, id).fonctionsPermise || [], (x) => x.idExterneFonction === idExterneFonction, 'Fonction permise');
     f.dateActivationConfirmee = maintenant();
     return json(f);
   });
@@ -197,11 +194,7 @@ module.exports = function (api) {
     ...profil, id: i + 1, estUtilise: false, typeCompteProfessionnel: { id: typeCompteProfessionnel },
     numeroCompteAdministratif: numeroCompteAdministratif == null ? undefined : String(numeroCompteAdministratif),
   }));
-  const professionnel = (a, licence) => {
-    const pro = a.professionnels.find((p) => p.licence === licence);
-    if (!pro) throw erreur(404, 'Professionnel introuvable');
-    return pro;
-  };
+  const professionnel = (a, licence) => trouverOu404(a.professionnels, (p) => p.licence === licence, 'Professionnel');
   route('PATCH', 'v1/agences/{id}/professionnels/{licence}/profilsfacturation', (req, { id, licence }, q, body) => {
     professionnel(api.agence(req, id), licence).profilsFacturation = profilsDetail(body && body.profilsFacturation);
     return json({});
@@ -338,8 +331,7 @@ module.exports = function (api) {
   });
   // Resoumission : un lot déjà reçu n'est resoumis que si forcer=true.
   route('POST', 'v2/agence/{id}/lot/{idExterne}/resoumission', (req, { id, idExterne }, q) => {
-    const lot = api.agence(req, id).lots.find((l) => l.idExterne === idExterne);
-    if (!lot) throw erreur(404, 'Lot introuvable');
+    const lot = trouverOu404(api.agence(req, id).lots, (l) => l.idExterne === idExterne, 'Lot');
     if (lot.statut === 'recu' && !estVrai(q.forcer)) throw erreur(409, 'Lot déjà reçu : forcer pour le resoumettre');
     Object.assign(lot, { statut: 'resoumis', resoumissions: (lot.resoumissions || 0) + 1 });
     return json({});

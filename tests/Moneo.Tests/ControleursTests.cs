@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Linq;
-using System.Net.Http;
 using DorleMex.Moneo.Commun.Controleur;
 using DorleMex.Moneo.Commun.Controleur.Contexte;
 using DorleMex.Moneo.Commun.Model;
@@ -32,11 +30,7 @@ namespace Moneo.Tests
 
         public void Dispose() => RemettreMagasin();
 
-        private static void RemettreMagasin()
-        {
-            using (var client = new HttpClient())
-                client.PostAsync(ConfigurationManager.AppSettings["urlMoneo_ServiceDemande"] + "_stub/reset", null).Result.EnsureSuccessStatusCode();
-        }
+        private static void RemettreMagasin() => Hote.ReinitialiserStandIn(Hote.PortMoneo);
 
         #region Données
 

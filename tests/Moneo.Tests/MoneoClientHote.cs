@@ -22,17 +22,6 @@ namespace Moneo.Tests
         public const string Agence = "1001", Utilisateur = "demo", MotDePasse = "demo123";
         public const int PortMoneo = 5080, PortDorlemex = 5081;
 
-        /// <summary>
-        /// Sous Mono, dès que System.Web prend la main sur la configuration (à l'ouverture d'une connexion Firebird
-        /// une fois System.Web chargé), appSettings se lit dans le « .config » de l'assemblage d'entrée, au dossier de
-        /// base : celui de l'exe pour un vrai hôte, « System.Web.dll.config » sous l'hôte de test, qui n'en a pas
-        /// (le projet de test y copie son App.config).
-        /// </summary>
-        public static void Preparer()
-        {
-            StandIns.Demarrer();
-        }
-
         public static MoneoClientInitArguments Arguments(bool validation, bool referentiel, string motDePasse = MotDePasse, string jeton = null, string motDePasseDorlemex = MotDePasse)
             => new MoneoClientInitArguments
             {

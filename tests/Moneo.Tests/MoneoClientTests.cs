@@ -21,7 +21,7 @@ namespace Moneo.Tests
     /// </summary>
     public class MoneoClientTests
     {
-        public MoneoClientTests() => Hote.Preparer();
+        public MoneoClientTests() => StandIns.Demarrer();
 
         #region Factures et validations de test
 

@@ -3,7 +3,6 @@ using System;
 using System.Configuration;
 using System.IO;
 using System.Linq;
-using System.Net.Http;
 using System.Text;
 using Xunit;
 using MoneoApi = Dorlemex.MoneoUtilities.ComLibrary.DataSource.Moneo;
@@ -22,8 +21,7 @@ namespace Moneo.Tests
 
         private static void Remettre()
         {
-            using (var client = new HttpClient())
-                client.PostAsync(ConfigurationManager.AppSettings["urlMoneo_ServiceDemande"] + "_stub/reset", null).Result.EnsureSuccessStatusCode();
+            Hote.ReinitialiserStandIn(Hote.PortMoneo);
             MoneoApi.ResetToken();
         }
     }
