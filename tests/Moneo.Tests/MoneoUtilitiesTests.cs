@@ -229,14 +229,11 @@ namespace Moneo.Tests
         {
             Assert.NotEmpty(_utilitaires.InitilialiserJeton("1002", "autre", "autre"));
             var nouveau = _utilitaires.RenouvelerMotDePasse("1002", "autre").MotDePasseRenouvele.MotDePasse;
-            // Le jeton de l'ancien mot de passe est refusé (401) puis oublié : l'appel suivant ouvre une session
-            Assert.Equal(401, _utilitaires.GetAgence("1002", nouveau).HttpStatusCode);
+            // Le nouveau mot de passe ouvre sa session dès le premier appel; le jeton de l'ancien est refusé
             Assert.Equal("Polyclinique Autre", _utilitaires.GetAgence("1002", nouveau).Agence.Nom);
-            MoneoApi.ResetToken();
             Assert.Equal(401, _utilitaires.GetAgence("1002", "autre").HttpStatusCode);
 
-            // Mauvais mot de passe : jeton vide, et l'erreur du serveur dans le résultat
-            MoneoApi.ResetToken();
+            // Mauvais mot de passe après une bonne ouverture de session : jeton vide, et l'erreur du serveur dans le résultat
             Assert.Equal(string.Empty, _utilitaires.InitilialiserJeton(Agence, "demo", "faux"));
             var refus = _utilitaires.GetAgence(Agence, "faux");
             Assert.Equal(401, refus.HttpStatusCode);

@@ -7,6 +7,7 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.DataSource
     using System;
     using System.Collections.Generic;
     using System.IO;
+    using System.Linq;
     using System.Net;
     using System.Net.Http;
     using System.Threading.Tasks;
@@ -25,9 +26,9 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.DataSource
         private const string urlAuthentification = @"/v1/securite/authentification";
 
         /// <summary>
-        /// Jeton de session par agence
+        /// Jeton de session par agence, nom d'utilisateur et mot de passe
         /// </summary>
-        private static readonly Dictionary<string, string> _jetons = new Dictionary<string, string>();
+        private static readonly Dictionary<Tuple<string, string, string>, string> _jetons = new Dictionary<Tuple<string, string, string>, string>();
 
         /// <summary>
         /// Dernier nom d'utilisateur donné par agence (pour les appels sans nom d'utilisateur)
@@ -73,21 +74,22 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.DataSource
         }
 
         /// <summary>
-        /// Jeton gardé pour l'agence, sinon ouverture de session. Sans nom d'utilisateur : le compte de service
+        /// Jeton gardé pour l'agence, l'utilisateur et le mot de passe, sinon ouverture de session. Sans nom d'utilisateur : le compte de service
         /// Azure (svcmediram-{idAgence}), ou le dernier utilisateur donné pour l'agence.
         /// </summary>
         private static string Jeton(string idAgence, string moneoPassword, string userName)
         {
             lock (_jetons)
             {
-                string jeton;
-                if (_jetons.TryGetValue(idAgence, out jeton)) return jeton;
-
                 if (!string.IsNullOrEmpty(userName)) _nomsUtilisateur[idAgence] = userName;
                 else if (_isAzureUserName || !_nomsUtilisateur.TryGetValue(idAgence, out userName)) userName = $"svcmediram-{idAgence}";
 
+                string jeton;
+                var cle = Tuple.Create(idAgence, userName, moneoPassword);
+                if (_jetons.TryGetValue(cle, out jeton)) return jeton;
+
                 var requete = new DorleMex.Moneo.Commun.Model.Authentification { agency = idAgence, username = userName, password = moneoPassword };
-                return _jetons[idAgence] = HttpUtils.PostJson(urlAuthentification, null, requete);
+                return _jetons[cle] = HttpUtils.PostJson(urlAuthentification, null, requete);
             }
         }
 
@@ -104,13 +106,15 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.DataSource
         /// </summary>
         public static T GetToken<T>(string idAgence, string moneoPassword, string userName, Func<string, T> call) where T : ResultatMoneo, new()
         {
-            return Appel(idAgence, () => call(Jeton(idAgence, moneoPassword, userName)));
+            string jeton = null;
+            return Appel(() => jeton, () => call(jeton = Jeton(idAgence, moneoPassword, userName)));
         }
 
         /// <summary>
-        /// Fait l'appel; la réponse d'erreur du serveur (ou son absence) devient un T portant ResultatErreur et HttpStatusCode
+        /// Fait l'appel; la réponse d'erreur du serveur (ou son absence) devient un T portant ResultatErreur et HttpStatusCode.
+        /// Sur un 401, le jeton utilisé n'est plus gardé.
         /// </summary>
-        private static T Appel<T>(string idAgence, Func<T> appel) where T : ResultatMoneo, new()
+        private static T Appel<T>(Func<string> jeton, Func<T> appel) where T : ResultatMoneo, new()
         {
             try
             {
@@ -118,7 +122,7 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.DataSource
             }
             catch (HttpException ex)
             {
-                if (ex.GetHttpCode() == (int)HttpStatusCode.Unauthorized) lock (_jetons) _jetons.Remove(idAgence);
+                if (ex.GetHttpCode() == (int)HttpStatusCode.Unauthorized) lock (_jetons) foreach (var cle in _jetons.Where(j => j.Value == jeton()).Select(j => j.Key).ToList()) _jetons.Remove(cle);
                 return new T { HttpStatusCode = ex.GetHttpCode(), ResultatErreur = Erreur(ex.GetHttpCode(), ex.Message) };
             }
             catch (Exception ex) when (EstInjoignable(ex))
@@ -386,7 +390,7 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.DataSource
         /// </summary>
         public static ResultatDeleteFacture DeleteFacture(string idAgence, string token, FactureSuppression factureSuppression)
         {
-            return Appel(idAgence, () => string.IsNullOrEmpty(factureSuppression.IdExterne)
+            return Appel(() => token, () => string.IsNullOrEmpty(factureSuppression.IdExterne)
                 ? HttpUtils.DeleteJson<ResultatDeleteFacture>(string.Format(urlFactures, idAgence), Credential(idAgence, token), factureSuppression)
                 : HttpUtils.DeleteJson<ResultatDeleteFacture>(string.Format(urlFacture, idAgence, Uri.EscapeDataString(factureSuppression.IdExterne)), Credential(idAgence, token), null));
         }
