@@ -1,7 +1,7 @@
 // Stand-in for the Moneo Aiguilleur: the socket.io server that pushes Moneo events to the
 // host (MoneoUtilities.ConnectToAiguilleur / MoneoAiguilleur). Not the real service.
 //
-// - Accepts the protocol of SocketIoClientDotNet 1.0.5 (Engine.IO 3, long-polling).
+// - Accepts the protocol of SocketIoClientDotNet 1.0.5 (Engine.IO 3, websocket).
 // - The handshake query carries `token` and `idDestinataire`; the token is checked against
 //   the Moneo REST stand-in (an authenticated request must succeed), else the connection is refused.
 // - POST /evenement {"idDestinataire": "...", "evenement": {...}} relays the event to every

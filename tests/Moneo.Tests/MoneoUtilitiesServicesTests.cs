@@ -6,8 +6,6 @@ using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net.Http;
-using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -70,20 +68,33 @@ namespace Moneo.Tests
             return null;
         }
 
+        /// <summary>
+        /// Poste un événement à l'aiguilleur pour idDestinataire; vrai s'il a été relayé à une connexion.
+        /// </summary>
+        private static bool Envoyer(string idDestinataire, string evenement)
+        {
+            var port = new Uri(ConfigurationManager.AppSettings["urlMoneo_ServiceAiguilleur"]).Port;
+            return Hote.Poster(port, "evenement", "{\"idDestinataire\":\"" + idDestinataire + "\",\"evenement\":" + evenement + "}") == "{\"envoyes\":1}";
+        }
+
         [Fact]
         public void Aiguilleur_relaie_les_evenements_au_destinataire_et_refuse_un_mauvais_jeton()
         {
-            // L'écoute longue de l'aiguilleur garde une connexion : l'envoi de l'événement en demande une autre.
-            System.Net.ServicePointManager.DefaultConnectionLimit = 10;
             _utilitaires.ConnectToAiguilleur(Agence, Utilisateur, MotDePasse, "poste-7");
-            var evenement = Attendre(_utilitaires.EvenementMoneorHandler, () =>
-            {
-                using (var client = new HttpClient())
-                    client.PostAsync(ConfigurationManager.AppSettings["urlMoneo_ServiceAiguilleur"] + "/evenement", new StringContent(
-                        "{\"idDestinataire\":\"poste-7\",\"evenement\":{\"nom\":\"lotComplete\",\"idAgence\":\"1001\",\"operation\":\"maj\"}}", Encoding.UTF8, "application/json")).Result.EnsureSuccessStatusCode();
-            });
+            // Le premier événement part dès que la connexion a rejoint son destinataire
+            for (var essai = 0; essai < 50 && !Envoyer("poste-7", "{\"nom\":\"lotComplete\",\"idAgence\":\"1001\",\"operation\":\"maj\"}"); essai++) Thread.Sleep(200);
+            var evenement = Attendre(_utilitaires.EvenementMoneorHandler);
             Assert.Equal("lotComplete", evenement.Nom);
             Assert.Equal("1001", evenement.IdAgence);
+
+            // Un événement pour un autre poste n'arrive pas; le suivant pour ce poste, oui
+            Envoyer("poste-9", "{\"nom\":\"autrePoste\"}");
+            Thread.Sleep(500);
+            Assert.Null(_utilitaires.EvenementMoneorHandler());
+            Assert.True(Envoyer("poste-7", "{\"nom\":\"factureModifiee\",\"idAgence\":\"1001\",\"operation\":\"supprimer\"}"));
+            evenement = Attendre(_utilitaires.EvenementMoneorHandler);
+            Assert.Equal("factureModifiee", evenement.Nom);
+            Assert.Equal("supprimer", evenement.Operation);
             Assert.Null(_utilitaires.EvenementMoneorHandler());
 
             var refuse = new Utilitaires();

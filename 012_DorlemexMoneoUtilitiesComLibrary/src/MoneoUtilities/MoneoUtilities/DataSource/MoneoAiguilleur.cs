@@ -33,6 +33,10 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.DataSource
                 IgnoreServerCertificateValidation = false,
                 AutoConnect = false,
                 Upgrade = false,
+                // WebSocket seulement : en long-polling (EngineIoClientDotNet 1.0.5 sous Mono), chaque nouvelle requête part avant que
+                // la réponse de la précédente soit fermée et garde une connexion de plus; passé la limite de connexions par serveur
+                // (2 par défaut), aucun événement n'arrive.
+                Transports = System.Collections.Immutable.ImmutableList.Create(Quobject.EngineIoClientDotNet.Client.Transports.WebSocket.NAME),
                 Reconnection = false
             };
 
