@@ -21,8 +21,8 @@ namespace CefSharp.WinForms
 {
     using System.Windows.Forms;
 
-    /// <summary>Navigateur Chromium (stand-in) : un contrôle qui garde son adresse.</summary>
-    public class ChromiumWebBrowser : Control
+    /// <summary>Navigateur Chromium (stand-in) : une étiquette qui garde son adresse et l'affiche.</summary>
+    public class ChromiumWebBrowser : Label
     {
         public ChromiumWebBrowser(string address)
         {

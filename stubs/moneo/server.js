@@ -19,6 +19,7 @@
 // Jeton : POST /v1/securite/authentification { agency, username, password } répond le jeton en texte nu
 // (401 sinon) ; toute autre route exige ce jeton tel quel dans l'en-tête Authorization (401 sinon). Le
 // jeton est dérivé du compte : il reste valide après /_stub/reset ou un redémarrage.
+// Erreurs : JSON { status, message: { fr, en }, typeMessage, data: [] } (MoneoErreur, 004 ; ResultatErreur, 012).
 // Administration (127.0.0.1) : GET /_stub/magasin, POST /_stub/reset [{ fichier }], POST /_stub/stop.
 //
 // Crochet d'extension : si stubs/moneo/utilities.js existe, il est chargé par
@@ -39,6 +40,7 @@
 //   api.memeNam(a, b), api.estVrai(valeur), api.trouverOu404(liste, predicat, quoi)
 'use strict';
 const fs = require('fs');
+const http = require('http');
 const path = require('path');
 const crypto = require('crypto');
 const { creerStandIn, erreur, json, texte, signer, normaliser, contient, memeNam, estVrai, trouverOu404, page } = require('./standin');
@@ -51,6 +53,7 @@ const standIn = creerStandIn({
     const compte = jeton && magasin.comptes.find((c) => jetonDe(c) === jeton);
     return compte ? { agence: String(compte.agence), utilisateur: compte.utilisateur } : null;
   },
+  reponseErreur: (status, message) => json({ status, message: { fr: message, en: http.STATUS_CODES[status] }, typeMessage: 'erreur', data: [] }, status),
 });
 const { route } = standIn;
 const magasin = () => standIn.magasin();
@@ -255,9 +258,13 @@ function listerFactures(req, { id }, q) {
     && (!q.numeroCompteAdministratif || String(champ(f, 'professionnel.numeroCompteAdministratif')) === q.numeroCompteAdministratif)
     && (!q.statutRecevabilite || champ(f, 'recevabilite.statut') === q.statutRecevabilite)
     && (!q.codeMessageExplicatif || (champ(f, 'recevabilite.messagesExplicatifs') || []).some((m) => String(m.code) === q.codeMessageExplicatif)));
-  if (q.trierPar) {
-    const sens = String(q.ordre).toLowerCase() === 'desc' ? -1 : 1;
-    factures.sort((a, b) => sens * String(champ(a, q.trierPar) ?? '').localeCompare(String(champ(b, q.trierPar) ?? ''), undefined, { numeric: true }));
+  // trierPar : dateSaisie | licenceProfessionnelDateSaisie | numeroRAMQ ; ordre : ascendant | descendant (GetFacturesRequete, 001)
+  const cles = { dateSaisie: [creation], licenceProfessionnelDateSaisie: [(f) => champ(f, 'professionnel.licence'), creation],
+    numeroRAMQ: [(f) => champ(f, 'recevabilite.numeroFactureRamq')] }[q.trierPar];
+  if (cles) {
+    const sens = String(q.ordre).toLowerCase() === 'descendant' ? -1 : 1;
+    const comparer = (a, b) => String(a ?? '').localeCompare(String(b ?? ''), undefined, { numeric: true });
+    factures.sort((a, b) => sens * cles.reduce((r, cle) => r || comparer(cle(a), cle(b)), 0));
   }
   return json(page(factures, q.indiceDepart, q.maxResultats, 'factures'));
 }

@@ -9,7 +9,7 @@ const fs = require('fs');
 const path = require('path');
 const crypto = require('crypto');
 
-/** Erreur qui devient une réponse HTTP (status + texte). */
+/** Erreur qui devient une réponse HTTP (status + texte, ou la forme de options.reponseErreur). */
 class ErreurHttp extends Error {
   constructor(status, message) {
     super(message || http.STATUS_CODES[status]);
@@ -66,10 +66,11 @@ function lireCorps(req) {
 }
 
 /**
- * Crée un stand-in. options : { nom, fichierDefaut, session(req, magasin) → session | null }.
+ * Crée un stand-in. options : { nom, fichierDefaut, session(req, magasin) → session | null,
+ *   reponseErreur(status, message) → réponse (texte nu par défaut) }.
  * Ligne de commande : node server.js [port] [fichier de données].
  */
-function creerStandIn({ nom, fichierDefaut, session }) {
+function creerStandIn({ nom, fichierDefaut, session, reponseErreur = (status, message) => texte(message, status) }) {
   const routes = [];
   const surChargement = [];
   const etat = { fichier: path.resolve(process.argv[3] || fichierDefaut), magasin: null };
@@ -123,7 +124,7 @@ function creerStandIn({ nom, fichierDefaut, session }) {
       reponse = (await r.gestionnaire(req, params, query, body)) || { status: 200, text: '' };
     } catch (e) {
       if (!(e instanceof ErreurHttp)) console.error(`${nom}: ${req.method} ${req.url}`, e);
-      reponse = { status: e.status || 500, text: e.message };
+      reponse = reponseErreur(e.status || 500, e.message);
     }
     const status = reponse.status || 200;
     if (reponse.json !== undefined) {

@@ -206,6 +206,9 @@ namespace Moneo.Tests
             Assert.Equal("nonRecevable", facture.Recevabilite.Statut);
             Assert.Equal(15804, facture.GetLigneFactureByIndex(0).CodeFacturation.Code);
             Assert.Equal(70, facture.Recevabilite.MessagesExplicatifs.Single().Code);
+
+            var tri = moneo.GetFactures(new GetFacturesRequete { TrierPar = "numeroRAMQ", Ordre = "descendant" });
+            Assert.Equal(new[] { "fac-0003", "fac-0002", "fac-0001" }, tri.Factures.Select(f => f.IdExterne));
         }
 
         [Fact]
@@ -229,6 +232,9 @@ namespace Moneo.Tests
             Assert.True(moneo.PostFacturesConcilier(new PostFactureConcilierRequete { IdExterne = "fac-0001" }));
 
             Assert.Contains("\"concilie\":true", Hote.Telecharger(Hote.PortMoneo, "_stub/magasin").Replace(" ", ""));
+            // L'erreur de Moneo (MoneoErreur) est rendue en texte
+            var inconnue = Record.Exception(() => moneo.PostFacturesConcilier(new PostFactureConcilierRequete { IdExterne = "inconnue" }));
+            Assert.Equal("Facture introuvable\nStatus: 404\nType: erreur\n", inconnue.Message);
         }
 
         [Fact]
