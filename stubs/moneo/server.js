@@ -37,13 +37,13 @@
 //   api.agence(req, id)      l'agence id du magasin, si c'est celle du jeton (403 / 404 sinon)
 //   api.page(liste, indiceDepart, maxResultats, cle)   { [cle], autresResultatsDisponibles, indiceDepart }
 //   api.contient(texte, recherche), api.normaliser(texte), api.nouvelId()
-//   api.memeNam(a, b), api.estVrai(valeur), api.trouverOu404(liste, predicat, quoi)
+//   api.memeNam(a, b), api.estVrai(valeur), api.champ(objet, 'a.b'), api.trouverOu404(liste, predicat, quoi)
 'use strict';
 const fs = require('fs');
 const http = require('http');
 const path = require('path');
 const crypto = require('crypto');
-const { creerStandIn, erreur, json, texte, signer, normaliser, contient, memeNam, estVrai, trouverOu404, page } = require('./standin');
+const { creerStandIn, erreur, json, texte, signer, normaliser, contient, memeNam, estVrai, champ, trouverOu404, page } = require('./standin');
 
 const standIn = creerStandIn({
   nom: 'Moneo',
@@ -248,7 +248,6 @@ route('GET', 'v1/specialitesmedicales', (req, p, q) => json(referentiel('special
 
 // #region Factures
 function listerFactures(req, { id }, q) {
-  const champ = (f, chemin) => chemin.split('.').reduce((x, k) => (x == null ? x : x[k]), f);
   const creation = (f) => String(f.dateHeureCreation || '');
   const factures = agence(req, id).factures.filter((f) => !f.supprimeLe
     && (!q.dateSaisieDebutPeriode || creation(f).slice(0, 10) >= q.dateSaisieDebutPeriode.slice(0, 10))
@@ -307,7 +306,7 @@ route('POST', 'v1/agences/{id}/patients/{idExterne}/clean', (req, { id, idExtern
 // #region Crochet pour les routes de la partie 012 (stubs/moneo/utilities.js)
 if (fs.existsSync(path.join(__dirname, 'utilities.js'))) {
   require('./utilities')({
-    route, json, texte, erreur, page, contient, normaliser, memeNam, estVrai, trouverOu404,
+    route, json, texte, erreur, page, contient, normaliser, memeNam, estVrai, champ, trouverOu404,
     magasin,
     surChargement: standIn.surChargement,
     session: standIn.exigerSession,

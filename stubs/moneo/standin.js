@@ -28,6 +28,8 @@ const normaliser = (s) => String(s ?? '').normalize('NFD').replace(/[\u0300-\u03
 const contient = (valeur, recherche) => normaliser(valeur).includes(normaliser(recherche));
 /** Deux NAM égaux, sans égard aux accents, à la casse ni aux espaces. */
 const memeNam = (a, b) => normaliser(a).replace(/\s/g, '') === normaliser(b).replace(/\s/g, '');
+/** La valeur au chemin « a.b.c » de l'objet (undefined si un maillon manque). */
+const champ = (x, chemin) => chemin.split('.').reduce((v, k) => (v == null ? v : v[k]), x);
 /** Un paramètre de requête « true » (sans égard à la casse). */
 const estVrai = (v) => String(v).toLowerCase() === 'true';
 
@@ -162,4 +164,4 @@ function creerStandIn({ nom, fichierDefaut, session, reponseErreur = (status, me
   };
 }
 
-module.exports = { creerStandIn, ErreurHttp, erreur, json, texte, signer, normaliser, contient, memeNam, estVrai, trouverOu404, page };
+module.exports = { creerStandIn, ErreurHttp, erreur, json, texte, signer, normaliser, contient, memeNam, estVrai, champ, trouverOu404, page };

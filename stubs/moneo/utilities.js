@@ -59,7 +59,7 @@ const DEPART = {
 const COMPTES = [{ agence: '1001', utilisateur: 'svcmediram-1001', motDePasse: 'svc1001' }];
 
 module.exports = function (api) {
-  const { route, json, erreur, page, estVrai, memeNam, trouverOu404 } = api;
+  const { route, json, erreur, page, estVrai, memeNam, champ, trouverOu404 } = api;
   const maintenant = () => new Date().toISOString().slice(0, 19);
   const jour = (d) => String(d || '').slice(0, 10);
   const copie = (x) => JSON.parse(JSON.stringify(x));
@@ -283,20 +283,19 @@ module.exports = function (api) {
     return json(f, 201);
   });
   function supprimer(f) {
-    if (!f) throw erreur(404, 'Facture introuvable');
     f.supprimeLe = maintenant();
     return json({ succes: true });
   }
   route('DELETE', 'v2/agence/{id}/facture/{idExterne}', (req, { id, idExterne }) => {
-    return supprimer(api.agence(req, id).factures.find((f) => f.idExterne === idExterne && !f.supprimeLe));
+    return supprimer(trouverOu404(api.agence(req, id).factures, (f) => f.idExterne === idExterne && !f.supprimeLe, 'Facture'));
   });
   // Par contenu : même professionnel, même patient et mêmes dates de service.
   route('DELETE', 'v2/agence/{id}/facture', (req, { id }, q, body) => {
     const a = api.agence(req, id);
     const c = (body && body.facture) || {};
     const dates = (f) => (f.lignesFacture || []).map((l) => jour(l.dateService)).sort().join();
-    return supprimer(a.factures.find((f) => !f.supprimeLe && f.professionnel && f.professionnel.licence === c.licenceProfessionnel
-      && memeNam(f.patient && f.patient.nam, c.patient && c.patient.nam) && dates(f) === dates(c)));
+    return supprimer(trouverOu404(a.factures, (f) => !f.supprimeLe && f.professionnel && f.professionnel.licence === c.licenceProfessionnel
+      && memeNam(f.patient && f.patient.nam, c.patient && c.patient.nam) && dates(f) === dates(c), 'Facture'));
   });
   // #endregion
 
@@ -354,7 +353,6 @@ module.exports = function (api) {
   route('POST', 'v2/agence/{id}/rapport/{code}/{format}', (req, { id, code, format }, q, body) => {
     const a = api.agence(req, id);
     if (!Array.isArray(a[code])) throw erreur(404, 'Rapport inconnu');
-    const champ = (x, chemin) => chemin.split('.').reduce((v, k) => (v == null ? v : v[k]), x);
     const lignes = a[code].filter((x) => (body || []).every((p) => String(champ(x, p.nom)) === String(p.valeur)));
     if (format === 'json') return { body: Buffer.from(JSON.stringify(lignes)), type: 'application/json' };
     if (format !== 'csv') throw erreur(400, 'Format de sortie inconnu');
