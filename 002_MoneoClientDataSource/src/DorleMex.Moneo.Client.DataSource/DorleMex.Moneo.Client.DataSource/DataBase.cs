@@ -106,13 +106,13 @@ namespace DorleMex.Moneo.Client.DataSource
                 case FbDbType.Text:
                 case FbDbType.VarChar:
                     {
-                        string value = param as string ?? param.ToString();
+                        string value = param as string ?? param?.ToString();
                         param = ValueOrNull(value, size);
                         break;
                     }
                 case FbDbType.Char:
                     {
-                        string value = param as string ?? param.ToString();
+                        string value = param as string ?? param?.ToString();
                         param = CharOrNull(value);
                         break;
                     }
