@@ -274,10 +274,14 @@ namespace DorleMex.Moneo.Client.DataSource
                                                         WHEN ADRESSE is not null THEN :ADRESSE ELSE ADRESSE END,
                                                     VILLE = CASE
                                                         WHEN VILLE is not null THEN :VILLE ELSE VILLE END,
+                                                    PROVINCE = CASE
+                                                        WHEN PROVINCE is not null THEN :PROVINCE ELSE PROVINCE END,
                                                     POSTAL = CASE
                                                         WHEN POSTAL is not null THEN :POSTAL ELSE POSTAL END,
                                                     EMAIL = CASE
-                                                        WHEN EMAIL is not null THEN :EMAIL ELSE EMAIL END
+                                                        WHEN EMAIL is not null THEN :EMAIL ELSE EMAIL END,
+                                                    NAS = CASE
+                                                        WHEN NAS is not null THEN :NAS ELSE NAS END
                                                 where ID_PATIENT = :ID_PATIENT;
 
                     update facture
