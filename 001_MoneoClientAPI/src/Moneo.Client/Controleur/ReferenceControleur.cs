@@ -74,7 +74,7 @@ namespace DorleMex.Moneo.Client.Controleur{
                         {
                             var deltaReponse = ObtenirDelta(requete);
 
-                            lignes.AddRange(deltaReponse.Results.Select(ReferenceFactory.Creer));
+                            lignes.AddRange(deltaReponse.Results.Select(ReferenceFactory.Creer).Where(r => r != null));
 
                             requete.StartIndex += requete.MaxItems;
                             hasMore = deltaReponse.HasMore;

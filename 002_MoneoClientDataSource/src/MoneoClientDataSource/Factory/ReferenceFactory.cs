@@ -19,6 +19,8 @@ namespace DorleMex.Moneo.Client.DataSource.Factory
                 case "RAMQERRORMESSAGE":
                     reference = JsonConvert.DeserializeObject<MoReference.RamqErrorMessage>(delta.Data.Data);
                     break;
+                default:
+                    return null;
             }
 
             reference.Version = delta.Version;
