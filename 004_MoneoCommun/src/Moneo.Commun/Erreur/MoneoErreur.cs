@@ -96,6 +96,11 @@ namespace DorleMex.Moneo.Commun.Erreur
             try
             {
                 MoneoErreur moneoErreur = JsonConvert.DeserializeObject<MoneoErreur>(value);
+                if (moneoErreur == null)
+                {
+                    moneoErreur = new MoneoErreur();
+                    moneoErreur.Data.Add(new Message(value, String.Empty));
+                }
                 return moneoErreur;
             }
             catch
