@@ -259,7 +259,7 @@ namespace DorleMex.Moneo.Commun.Utils
             //On trouve le nombre de jour depuis/avant la date de reference
             int nbrJour = (dateCourante - dateReference).Days;
             //On trouve le nombre de jour avant le prochain début de  période
-            int nbrJourAvantDebutPeriode = nbrJour % nbrJourPeriode;
+            int nbrJourAvantDebutPeriode = ((nbrJour % nbrJourPeriode) + nbrJourPeriode) % nbrJourPeriode;
             //Si dateCourante est au début de la période, alors on ne recule pas la date
             return (nbrJourAvantDebutPeriode > 0) ? dateCourante.Subtract(TimeSpan.FromDays(nbrJourAvantDebutPeriode)) : dateCourante;
         }
