@@ -9,6 +9,7 @@ namespace DorleMex.Moneo.Commun.Controleur
     public class SecteurActiviteControleur : BaseControleur
     {
         private List<SecteurActivite> _secteursActivite = null;
+        private int? _numeroEntenteSecteursActivite = null;
 
         public SecteurActiviteControleur()
         {
@@ -18,7 +19,7 @@ namespace DorleMex.Moneo.Commun.Controleur
         {
             if (string.IsNullOrWhiteSpace(texteRecherche))
             {
-                if (_secteursActivite != null)
+                if (_secteursActivite != null && _numeroEntenteSecteursActivite == numeroEntente)
                 {
                     return _secteursActivite;
                 }
@@ -44,6 +45,7 @@ namespace DorleMex.Moneo.Commun.Controleur
             if (string.IsNullOrWhiteSpace(texteRecherche))
             {
                 _secteursActivite = liste;
+                _numeroEntenteSecteursActivite = numeroEntente;
             }
 
             return liste;
