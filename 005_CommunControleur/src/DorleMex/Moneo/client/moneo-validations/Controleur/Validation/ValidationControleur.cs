@@ -162,7 +162,7 @@ namespace DorleMex.Moneo.Validation.Controleur
                     .SequenceEqual(m.Item2.CodesFacturation.Where(c => c.SpecialiteMedicale.NumeroEntente == numeroEntente).Select(c => c.Code).OrderBy(c => c)))
                 {
                     m.Item2.CodesFacturation.RemoveAll(c => c.SpecialiteMedicale.NumeroEntente == numeroEntente);
-                    m.Item2.CodesFacturation.AddRange(m.Item1.CodesFacturation);
+                    m.Item2.CodesFacturation.AddRange(m.Item1.CodesFacturation.Where(c => c.SpecialiteMedicale.NumeroEntente == numeroEntente));
                     m.Item2.Operation = Commun.Model.Enumeration.OperationEnumeration.modifier;
                     result.Add(m.Item2);
                 }
@@ -218,7 +218,7 @@ namespace DorleMex.Moneo.Validation.Controleur
                 if (!elementCodes1.SequenceEqual(elementCodes2))
                 {
                     m.Item2.ElementsContexte.RemoveAll(c => c.SpecialiteMedicale.NumeroEntente == numeroEntente);
-                    m.Item2.ElementsContexte.AddRange(m.Item1.ElementsContexte);
+                    m.Item2.ElementsContexte.AddRange(m.Item1.ElementsContexte.Where(c => c.SpecialiteMedicale.NumeroEntente == numeroEntente));
                     m.Item2.Operation = Commun.Model.Enumeration.OperationEnumeration.modifier;
                     result.Add(m.Item2);
                 }
@@ -274,7 +274,7 @@ namespace DorleMex.Moneo.Validation.Controleur
                 if (!secteurActiviteCodes1.SequenceEqual(secteurActiviteCodes2))
                 {
                     m.Item2.SecteursActivite.RemoveAll(c => c.SpecialiteMedicale.NumeroEntente == numeroEntente);
-                    m.Item2.SecteursActivite.AddRange(m.Item1.SecteursActivite);
+                    m.Item2.SecteursActivite.AddRange(m.Item1.SecteursActivite.Where(c => c.SpecialiteMedicale.NumeroEntente == numeroEntente));
                     m.Item2.Operation = Commun.Model.Enumeration.OperationEnumeration.modifier;
 
                     result.Add(m.Item2);
@@ -594,9 +594,9 @@ namespace DorleMex.Moneo.Validation.Controleur
             validation.Regle?.RolesProfessionnel?.ForEach(r => {
                 r?.SpecialitesMedicale.ForEach(s => s.Description = null);
             });
-            validation.Regle?.CodesFacturation.ForEach(c => c.Description = null);
-            validation.Regle?.CodesFacturationRestrictif.ForEach(c => c.Description = null);
-            validation.Regle?.SecteursActivite.ForEach(s => s.Description = null);
+            validation.Regle?.CodesFacturation?.ForEach(c => c.Description = null);
+            validation.Regle?.CodesFacturationRestrictif?.ForEach(c => c.Description = null);
+            validation.Regle?.SecteursActivite?.ForEach(s => s.Description = null);
             validation.Regle?.Suggestion?.CodesFacturation.ForEach(c => c.Description = null);
             validation.Regle?.Suggestion?.ElementsContexte.ForEach(c => c.Description = null);
             validation.Regle?.SpecialitesMedicale.ForEach(s => s.Description = null);
