@@ -40,7 +40,7 @@ namespace DorleMex.Moneo.Commun.Model.v1.Recevabilite
         {
             get
             {
-                if (MessagesExplicatifs.Count > 0)
+                if (MessagesExplicatifs != null && MessagesExplicatifs.Count > 0)
                     return _NonRecevable;
                 else
                     return _Recevable;
