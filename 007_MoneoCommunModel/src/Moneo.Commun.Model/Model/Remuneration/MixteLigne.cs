@@ -4,6 +4,7 @@ using DorleMex.Moneo.Commun.Utils;
 using DorleMex.Moneo.Commun.Utils.Json;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 
 namespace DorleMex.Moneo.Commun.Model
@@ -55,7 +56,8 @@ namespace DorleMex.Moneo.Commun.Model
                 && AM == other.AM
                 && PM == other.PM
                 && NombrePerDiem == other.NombrePerDiem
-                && Object.Equals(Activites, other.Activites);
+                && (Activites == null ? other.Activites == null
+                    : other.Activites != null && Activites.SequenceEqual(other.Activites));
         }
 
         public override bool Equals(object obj)
@@ -78,7 +80,7 @@ namespace DorleMex.Moneo.Commun.Model
             hashcode = (hashcode * 397) ^ AM.GetHashCode();
             hashcode = (hashcode * 397) ^ PM.GetHashCode();
             hashcode = (hashcode * 397) ^ NombrePerDiem.GetHashCode();
-            hashcode = (hashcode * 397) ^ (Activites != null ? Activites.GetHashCode() : 0);
+            hashcode = (hashcode * 397) ^ (Activites != null ? Activites.Count : 0);
             return hashcode;
         }
     }

@@ -5,6 +5,7 @@ using DorleMex.Moneo.Commun.Utils;
 using DorleMex.Moneo.Commun.Utils.Json;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 
 namespace DorleMex.Moneo.Commun.Model
@@ -121,7 +122,8 @@ namespace DorleMex.Moneo.Commun.Model
                 && DateApprobation == other.DateApprobation
                 && Categorie == other.Categorie
                 && SousCategorie == other.SousCategorie
-                && Object.Equals(Lignes, other.Lignes)
+                && (Lignes == null ? other.Lignes == null
+                    : other.Lignes != null && Lignes.SequenceEqual(other.Lignes))
                 && SupprimeLe == other.SupprimeLe
                 && DateHeureCreation == other.DateHeureCreation
                 && Utilisateur == other.Utilisateur;
@@ -159,7 +161,7 @@ namespace DorleMex.Moneo.Commun.Model
             hashcode = (hashcode * 397) ^ DateApprobation.GetHashCode();
             hashcode = (hashcode * 397) ^ (Categorie != null ? Categorie.GetHashCode() : 0);
             hashcode = (hashcode * 397) ^ (SousCategorie != null ? SousCategorie.GetHashCode() : 0);
-            hashcode = (hashcode * 397) ^ (Lignes != null ? Lignes.GetHashCode() : 0);
+            hashcode = (hashcode * 397) ^ (Lignes != null ? Lignes.Count : 0);
             hashcode = (hashcode * 397) ^ SupprimeLe.GetHashCode();
             hashcode = (hashcode * 397) ^ DateHeureCreation.GetHashCode();
             hashcode = (hashcode * 397) ^ (Utilisateur != null ? Utilisateur.GetHashCode() : 0);

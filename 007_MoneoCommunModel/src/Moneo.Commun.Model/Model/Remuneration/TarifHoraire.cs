@@ -4,6 +4,7 @@ using DorleMex.Moneo.Commun.Utils;
 using DorleMex.Moneo.Commun.Utils.Json;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 
 namespace DorleMex.Moneo.Commun.Model
@@ -111,7 +112,8 @@ namespace DorleMex.Moneo.Commun.Model
                 && DateApprobation == other.DateApprobation
                 && Categorie == other.Categorie
                 && SousCategorie == other.SousCategorie
-                && Object.Equals(Lignes, other.Lignes)
+                && (Lignes == null ? other.Lignes == null
+                    : other.Lignes != null && Lignes.SequenceEqual(other.Lignes))
                 && Utilisateur == other.Utilisateur
                 && DateHeureCreation == other.DateHeureCreation;
         }
@@ -146,7 +148,7 @@ namespace DorleMex.Moneo.Commun.Model
             hashcode = (hashcode * 397) ^ DateApprobation.GetHashCode();
             hashcode = (hashcode * 397) ^ (Categorie != null ? Categorie.GetHashCode() : 0);
             hashcode = (hashcode * 397) ^ (SousCategorie != null ? SousCategorie.GetHashCode() : 0);
-            hashcode = (hashcode * 397) ^ (Lignes != null ? Lignes.GetHashCode() : 0);
+            hashcode = (hashcode * 397) ^ (Lignes != null ? Lignes.Count : 0);
             hashcode = (hashcode * 397) ^ (Utilisateur != null ? Utilisateur.GetHashCode() : 0);
             hashcode = (hashcode * 397) ^ DateHeureCreation.GetHashCode();
             return hashcode;
