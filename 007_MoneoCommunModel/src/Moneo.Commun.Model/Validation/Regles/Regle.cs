@@ -86,7 +86,7 @@ namespace DorleMex.Moneo.Commun.Model.Validation.Regles
                     || ShouldSerializeElementsContexte() || ShouldSerializeCodesFacturationRestrictif() || ShouldSerializePeriodesAgeParCode()
                     || ShouldSerializeSecteursActivite() || ShouldSerializeSuggestion() || ShouldSerializePeriodeTemps()
                     || ShouldSerializeSpecialitesMedicale() || ShouldSerializeMasques() || ShouldSerializeElementsMesurable()
-                    || ShouldSerializeHeureEffective() || ShouldSerializeGroupesCodeFacturation()
+                    || ShouldSerializeHeureEffective() || ShouldSerializeGroupesCodeFacturation() || ShouldSerializePlagesCodeFacturation()
                     || ShouldSerializeSituationMixte() || ShouldSerializeMessageResourceName()
                 || ShouldSerializeMixte();
             return hasValue;
