@@ -35,7 +35,7 @@ namespace DorleMex.Moneo.Commun.Model.v1 {
         [JsonProperty(PropertyName = "dateFinService")]
         protected string DateFinServiceString {
             get => DateFinService.HasValue ? DateUtils.ToDateString(DateFinService.Value) : null;
-            set => this.DateFinService = new DateTime?(DateUtils.ToDateTime(value));
+            set => this.DateFinService = DateUtils.ToNullableDateTime(value);
         }
         [DataMember(Name = "heureDebutService", IsRequired = false)]
         [JsonProperty(PropertyName = "heureDebutService")]
