@@ -42,7 +42,7 @@ namespace DorleMex.Moneo.Commun.Model.Regles
 
         private void RemoveMessage(String regleId)
         {
-            MessageUtilisateur message = _messagesUtilisateur.SingleOrDefault(r => r.RegleId == regleId);
+            MessageUtilisateur message = _messagesUtilisateur.FirstOrDefault(r => r.RegleId == regleId);
             
             if (message != null)
                 _messagesUtilisateur.Remove(message);
@@ -50,7 +50,7 @@ namespace DorleMex.Moneo.Commun.Model.Regles
 
         public bool Exception(String name, String message, Exception ex)
         {
-            return Valider(name, message, String.Empty, ex, true);
+            return Valider(name, message, String.Empty, ex, false);
         }
 
         private bool Valider(String nom, String message, String propriete, Exception ex, bool estValide)
@@ -82,7 +82,7 @@ namespace DorleMex.Moneo.Commun.Model.Regles
 
         public void RemoveRegleParNom(String nom)
         {
-            Valider(nom, String.Empty, String.Empty, null, false);
+            Valider(nom, String.Empty, String.Empty, null, true);
         }
 
         public void Reinitialiser()
