@@ -112,7 +112,7 @@ namespace DorleMex.Moneo.Validation.Cache.Controleur
                         .Where(
                             icfb =>
                                 icfb.CodesFacturation
-                                    .Any(cf => cf.Code == codeFacturation)));
+                                    .Any(cf => cf.Code == codeFacturation) && !resultat.Contains(icfb)));
 
                     _indexCodesFacturation.Add(codeFacturation, new ReadOnlyCollection<Commun.Model.Validation.Validation>(resultat
                         .Where(nv => nv.CodesFacturation
