@@ -247,7 +247,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
                     if (ligneFacture.CodeFacturation.Code != CONST_CODE_FACTURATION_ETUDE_MORPHOLOGIE_CARDIAQUE)
                     {
                         // On empêche la suggestion.
-                        elementsContexte.Clear();
+                        elementsContexte = new List<DorleMex.Moneo.Commun.Model.ElementContexte>();
                     }
                     else
                     {
