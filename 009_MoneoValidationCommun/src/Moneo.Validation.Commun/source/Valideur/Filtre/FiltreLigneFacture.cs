@@ -58,21 +58,16 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Filtre
 
 
 
-				if (spe == null)
-				{
-					return false;
-				}
-
-				if (!CodesFacturation.Any(cf => cf.SpecialiteMedicale == null || spe.Equals(cf.SpecialiteMedicale)))
+				if (spe != null && !CodesFacturation.Any(cf => cf.SpecialiteMedicale == null || spe.Equals(cf.SpecialiteMedicale)))
 				{
 					return false;
 				}
 
 				// Le CodeFacturation doit être valide
-				bool aTrouveCodeFacturationPositf = CodesFacturation.Where(cf => !cf.IsExclus.HasValue || !cf.IsExclus.Value).Any(cf => factureLigne.CodeFacturation.Code == cf.Code && (cf.SpecialiteMedicale == null || spe.Equals(cf.SpecialiteMedicale)));
+				bool aTrouveCodeFacturationPositf = CodesFacturation.Where(cf => !cf.IsExclus.HasValue || !cf.IsExclus.Value).Any(cf => factureLigne.CodeFacturation.Code == cf.Code && (cf.SpecialiteMedicale == null || spe == null || spe.Equals(cf.SpecialiteMedicale)));
 
 				IEnumerable<CodeFacturationValidation> codeFacturationsNegatifs = CodesFacturation.Where(cf => cf.IsExclus.HasValue && cf.IsExclus.Value);
-				bool aTrouveCodeFacturationNegatif = codeFacturationsNegatifs.Any() && codeFacturationsNegatifs.All(cf => factureLigne.CodeFacturation.Code != cf.Code || (cf.SpecialiteMedicale != null && !spe.Equals(cf.SpecialiteMedicale)));
+				bool aTrouveCodeFacturationNegatif = codeFacturationsNegatifs.Any() && codeFacturationsNegatifs.All(cf => factureLigne.CodeFacturation.Code != cf.Code || (cf.SpecialiteMedicale != null && spe != null && !spe.Equals(cf.SpecialiteMedicale)));
 
 				if (!aTrouveCodeFacturationPositf && !aTrouveCodeFacturationNegatif)
 				{
