@@ -48,7 +48,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
             bool valide = string.IsNullOrEmpty(professionnelReference?.Licence);
             valide &= string.IsNullOrEmpty(professionnelReference?.Nom);
             valide &= string.IsNullOrEmpty(professionnelReference?.Prenom);
-            valide |= string.IsNullOrEmpty(professionnelReference?.TypeReferenceProfessionnel);
+            valide &= string.IsNullOrEmpty(professionnelReference?.TypeReferenceProfessionnel);
             if (!valide)
             {
                 // Tout semble valide
