@@ -135,7 +135,11 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
                 MasquesEtablissement = validation?.Regle?.Masques?.ToList(),
             };
 
-            filtreFactureLigne.FiltreLigneFacture.ElementsContexte.AddRange(elementsContexte);
+            if (elementsContexte != null)
+            {
+                filtreFactureLigne.FiltreLigneFacture.ElementsContexte.AddRange(elementsContexte);
+            }
+
             filtreFactureLigne.FiltreLigneFacture.IdClient = ligneFacture.IdClient;
             var nombreLignesFactureTrouvees = NombreLignesFactureTrouvees(filtreFactureLigne, contexte.Facture);
 
@@ -171,7 +175,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
             filtreFactureLigne.FiltreLigneFacture.IdClientExclus.AddRange(contexte.Portee.ValidationsExclues.Where(ve => ve.Numero == validation.Numero).Select(ve => ve.IdClientFactureLigne));
             filtreFactureLigne.FiltreLigneFacture.CodesFacturation.AddRange(validation.Regle.CodesFacturation);
 
-            if (nombreLignesFactureTrouvees == 0)
+            if (nombreLignesFactureTrouvees == 0 && elementsContexte != null)
             {
                 filtreFactureLigne.FiltreLigneFacture.ElementsContexte.AddRange(elementsContexte);
             }
