@@ -110,7 +110,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
                     return suggestions;
                 }
                 
-                var codeFacturationValides = validation?.CodesFacturation;
+                var codeFacturationValides = validation?.CodesFacturation?.ToList();
                 if (codeFacturationValides?.Count == 0)
                 {
                     return suggestions;
@@ -198,6 +198,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
             // La validation passe si elle n'a pas trouve de lignes de facture conflit
             if (lignesFactureTrouvees.Count > 0)
             {
+                message = PreparerMessage(lignesFactureTrouvees[0]);
                 return false;
             }
 
