@@ -107,6 +107,11 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
                 clientelePediatriqueSeulement = situationMixte.ClientelePediatriqueSeulement;
             }
 
+            if (situationMixte == null)
+            {
+                return true;
+            }
+
             if (!string.IsNullOrEmpty(situationMixte.GroupeHematologie))
             {
                 if (situationMixte.GroupeHematologie != contexte.ContexteRemunerationMixte?.ProfessionnelGroupeHematologie)
@@ -268,7 +273,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
             }
 
             SpecialiteMedicale specialiteMedicale = contexte.Facture?.Professionnel?.SpecialiteMedicale;
-            if (specialiteMedicale.Code != "49")
+            if (specialiteMedicale?.Code != "49")
              {
                 if (DateTime.TryParse(ligneFacture.HeureDebutService, out DateTime heureDebut))
                 {
