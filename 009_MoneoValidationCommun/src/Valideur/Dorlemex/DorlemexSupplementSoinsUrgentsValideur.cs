@@ -82,7 +82,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
             // Règle 2
             SpecialiteMedicale specialiteMedicale = contexte.Facture?.Professionnel?.SpecialiteMedicale;
 
-            if (specialiteMedicale.Code != "03")
+            if (specialiteMedicale?.Code != "03")
             {
                 return false;
             }
