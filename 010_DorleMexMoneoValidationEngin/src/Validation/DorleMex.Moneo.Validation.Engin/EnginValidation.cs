@@ -211,7 +211,7 @@ namespace DorleMex.Moneo.Validation.Engin
                 if (validationsExclusivesParCode != null)
                 {
                     validationsExclusivesParCode = validationsExclusivesParCode
-                        .Where(ve => ve.ElementsContexte.Any(ec => ec.Code == item.Code && ec.SpecialiteMedicale?.Equals(specialiteMedicale) == true) && ve.IsElementContexteExclus && !ve.ElementsContexte.Any(ec => ec.Code == item.Code))
+                        .Where(ve => ve.IsElementContexteExclus && !ve.ElementsContexte.Any(ec => ec.Code == item.Code && ec.SpecialiteMedicale?.Equals(specialiteMedicale) == true))
                         .ToList();
 
                     validationsApplicables.AddRange(validationsExclusivesParCode);
