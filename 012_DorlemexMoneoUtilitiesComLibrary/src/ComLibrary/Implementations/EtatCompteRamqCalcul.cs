@@ -20,7 +20,7 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
         [DataMember(Name = "explicationCalculs", IsRequired = false)]
         public ExplicationCalcul[] ExplicationCalculs { get; set; }
 
-        public int ExplicationCalculsCount { get { return ExplicationCalculs.Count(); } }
+        public int ExplicationCalculsCount { get { return ExplicationCalculs == null ? 0 : ExplicationCalculs.Count(); } }
 
         public ExplicationCalcul GetExplicationCalcul(int index)
         {
