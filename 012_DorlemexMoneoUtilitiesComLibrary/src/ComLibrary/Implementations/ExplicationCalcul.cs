@@ -26,7 +26,7 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
         [DataMember(Name = "professionnels", IsRequired = false)]
         public ECProfessionnel[] Professionnels { get; set; }
 
-        public int ProfessionnelsCount { get { return Professionnels.Count(); } }
+        public int ProfessionnelsCount { get { return Professionnels == null ? 0 : Professionnels.Count(); } }
 
         public ECProfessionnel GetProfessionnel(int index)
         {
