@@ -88,7 +88,7 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
 
         public int ElementsContexteCount
         {
-            get { return ElementsContexte.Count(); }
+            get { return ElementsContexte == null ? 0 : ElementsContexte.Count(); }
         }
 
         public ElementContexte GetElementContexte(int index)
@@ -98,7 +98,7 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
 
         public int AutresProfessionnelsCount
         {
-            get { return AutresProfessionnels.Count(); }
+            get { return AutresProfessionnels == null ? 0 : AutresProfessionnels.Count(); }
         }
 
         public AutreProfessionnelLignePreFacture GetAutreProfessionnel(int index)
