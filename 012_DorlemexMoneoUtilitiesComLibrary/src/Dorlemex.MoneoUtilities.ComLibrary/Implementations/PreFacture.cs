@@ -131,7 +131,7 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
 
         public int LignesCount
         {
-            get { return Lignes.Count(); }
+            get { return Lignes == null ? 0 : Lignes.Count(); }
         }
 
         public LignePreFacture GetLigne(int index)
@@ -141,7 +141,7 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
 
         public int DiagnosticsCount
         {
-            get { return Diagnostics.Count(); }
+            get { return Diagnostics == null ? 0 : Diagnostics.Count(); }
         }
 
         public Diagnostic GetDiagnostic(int index)
