@@ -146,7 +146,7 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
         
         public int PersonnesAutreQuePatientCount
         {
-            get { return PersonnesAutreQuePatient.Count(); }
+            get { return PersonnesAutreQuePatient != null ? PersonnesAutreQuePatient.Count() : 0; }
         }
 
         public PersonneAutreQuePatientDetail GetPersonneAutreQuePatient(int index)
