@@ -20,7 +20,7 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
         {
             get
             {
-                return InformationsInscription.Count();
+                return InformationsInscription == null ? 0 : InformationsInscription.Count();
             }
         }
 
@@ -39,7 +39,7 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
         {
             get
             {
-                return MessagesTraitement.Count();
+                return MessagesTraitement == null ? 0 : MessagesTraitement.Count();
             }
         }
 
