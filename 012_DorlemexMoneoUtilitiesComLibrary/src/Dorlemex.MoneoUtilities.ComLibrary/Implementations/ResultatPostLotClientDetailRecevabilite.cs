@@ -22,7 +22,7 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
 
         public int Count
         {
-            get { return LotClientDetailRecevabilites.Count(); }
+            get { return LotClientDetailRecevabilites == null ? 0 : LotClientDetailRecevabilites.Count(); }
         }
 
         public LotClientDetailRecevabilite this[int index]
