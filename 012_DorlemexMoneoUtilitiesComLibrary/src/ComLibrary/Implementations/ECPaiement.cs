@@ -20,7 +20,7 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
         [DataMember(Name = "lignes", IsRequired = false)]
         public ECLigneFacturePaiement[] Lignes { get; set; }
 
-        public int LignesCount { get { return Lignes.Count(); } }
+        public int LignesCount { get { return Lignes == null ? 0 : Lignes.Count(); } }
 
         public ECLigneFacturePaiement GetLigne(int index)
         {

@@ -29,7 +29,7 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
         [DataMember(Name = "paiements", IsRequired = false)]
         public ECPaiement[] Paiements { get; set; }
 
-        public int PaiementsCount { get { return Paiements.Count(); } }
+        public int PaiementsCount { get { return Paiements == null ? 0 : Paiements.Count(); } }
 
         public ECPaiement GetPaiement(int index)
         {
