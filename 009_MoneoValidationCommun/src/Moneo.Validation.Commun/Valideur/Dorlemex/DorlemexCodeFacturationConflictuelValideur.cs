@@ -102,7 +102,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
             FactureLigne ligneFacture = contexteValideur.LigneFactureEnCours;
 
             // Liste d'éléments de contexte de la validation.
-            List<ElementContexte> elementsContexteValidation = validation?.Regle?.ElementsContexte?.ToList();
+            List<ElementContexte> elementsContexteValidation = validation?.Regle?.ElementsContexte?.ToList() ?? new List<ElementContexte>();
 
             // Création filtre facture principal qui contient le filtre ligne facture pour les recherches du validateur.
             FiltreFacture filtreFacture = new FiltreFacture
@@ -188,7 +188,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
             }
 
             // Liste d'éléments de contexte de la validation.
-            List<ElementContexte> elementContexteValidation = validation?.Regle?.ElementsContexte?.ToList();
+            List<ElementContexte> elementContexteValidation = validation?.Regle?.ElementsContexte?.ToList() ?? new List<ElementContexte>();
 
             // Création du filtre facture principal qui contient respectivement les filtres date, patient masques
             // et le filtre ligne facture pour les recherches du validateur.

@@ -170,7 +170,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
             }
 
             var codesFacturationValides = validation?.Regle?.CodesFacturation?.ToList();
-            if (codesFacturationValides?.Count == 0)
+            if (codesFacturationValides == null || codesFacturationValides.Count == 0)
             {
                 return true;
             }
@@ -220,7 +220,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
 
             var codesFacturationValides = validation?.Regle?.CodesFacturation?.ToList();
 
-            if (codesFacturationValides?.Count == 0)
+            if (codesFacturationValides == null || codesFacturationValides.Count == 0)
             {
                 return true;
             }

@@ -412,7 +412,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur
                 return false;
 
             var professionnel = contexte.Facture?.Professionnel;
-            if (professionnel.SpecialiteMedicale.NumeroEntente == 1)
+            if (professionnel?.SpecialiteMedicale?.NumeroEntente == 1)
             {
                 if (contexte.ContexteRemunerationMixte.PeriodesMixtes.Any(pm => (!pm.DateDebut.HasValue || DateTime.Compare(pm.DateDebut.Value, ligneFacture.DateService.Value) <= 0) && (!pm.DateFin.HasValue || DateTime.Compare(pm.DateFin.Value, ligneFacture.DateService.Value) >= 0)))
                 {

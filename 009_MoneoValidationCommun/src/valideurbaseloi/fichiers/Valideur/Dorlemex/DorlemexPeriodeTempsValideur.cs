@@ -151,7 +151,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
             }
 
             List<Moneo.Commun.Model.Validation.ElementContexte> elementsContexte =
-                validation?.Regle?.ElementsContexte?.ToList();
+                validation?.Regle?.ElementsContexte?.ToList() ?? new List<Moneo.Commun.Model.Validation.ElementContexte>();
 
             FiltreFacture filtreLigneFacture = new FiltreFacture
             {
