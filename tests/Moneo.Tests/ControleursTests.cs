@@ -124,6 +124,7 @@ namespace Moneo.Tests
             var secteurs = new SecteurActiviteControleur();
             Assert.Equal("02 (Urgence)", Assert.Single(secteurs.Rechercher("Urgence", 1)).Description);
             Assert.Equal(new[] { "01 (Soins de courte durée)", "02 (Urgence)" }, secteurs.List(1).Select(s => s.Description));
+            Assert.Equal(new[] { "07 (Clinique externe)" }, secteurs.List(2).Select(s => s.Description));
             Assert.Equal("06 - Dermatologie", Assert.Single(new SpecialiteMedicaleControleur().Rechercher("Derm")).Description);
         }
 
@@ -164,6 +165,12 @@ namespace Moneo.Tests
 
             Assert.Equal(new[] { "2" }, Assert.Single(ValidationControleur.IdentifierModificationLocalite(Paire(2))).Localites.Select(l => l.Code));
             Assert.Empty(ValidationControleur.IdentifierModificationLocalite(new List<Tuple<Validation, Validation>> { Tuple.Create(Portant((1, 1), (9, 2)), Portant((9, 2), (1, 1))) }));
+
+            // Ce que la source porte pour les autres ententes n'est pas ajouté une seconde fois
+            var multiEntente = new List<Tuple<Validation, Validation>> { Tuple.Create(Portant((2, 1), (9, 2)), Portant((1, 1), (9, 2))) };
+            Assert.Equal(new[] { 9, 2 }, Assert.Single(ValidationControleur.IdentifierModificationCodeFacturation(multiEntente, 1)).CodesFacturation.Select(c => c.Code));
+            Assert.Equal(new[] { 9, 2 }, Assert.Single(ValidationControleur.IdentifierModificationElementContexte(multiEntente, 1)).ElementsContexte.Select(c => c.Code));
+            Assert.Equal(new[] { "9", "2" }, Assert.Single(ValidationControleur.IdentifierModificationSecteurActivite(multiEntente, 1)).SecteursActivite.Select(s => s.Code));
         }
 
         [Fact]

@@ -8,6 +8,7 @@ using DorleMex.Moneo.Commun.Model.Validation.Regles;
 using Xunit;
 using CodeFacturationValidation = DorleMex.Moneo.Commun.Model.CodeFacturationValidation;
 using DateEffective = DorleMex.Moneo.Commun.Model.Validation.DateEffective;
+using ElementServeur = DorleMex.Moneo.Commun.Model.Validation.ElementContexte;
 using RequeteServeur = DorleMex.Moneo.Commun.DataSource.Requete;
 using RouteMoneo = DorleMex.Moneo.Commun.DataSource.Route.Moneo;
 using SpecialiteServeur = DorleMex.Moneo.Commun.Model.SpecialiteMedicale;
@@ -315,6 +316,42 @@ namespace Moneo.Tests
             Assert.Equal("suggestionSupplement", regle.Suggestion.TypeSuggestion);
             Assert.Equal(1810, regle.Suggestion.GetElementContexteByIndex(0).Code);
             Assert.False(string.IsNullOrEmpty(regle.TexteConfirmation));
+
+            // Sans professionnel (spécialité inconnue), pas de supplément des soins urgents
+            facture.Professionnel = null;
+            Assert.DoesNotContain(Valider(Hote.Demarrer(), facture).ReglesEnfreintes, r => r.NumeroValidation == "20");
+        }
+
+        [Fact]
+        public void Regles_ReferantAutreRequis_UnSeulChampSuffit()
+        {
+            Hote.Publier(Validation("40", "dorlemexReferantAutreRequis", null, 8857));
+            var client = Hote.Demarrer();
+            var parLicence = Facture(NamValide, 8857);
+            parLicence.LignesFacture[0].ReferenceProfessionnel = new ProfessionnelReference { Licence = "1234567" };
+
+            Assert.Contains(Valider(client, Facture(NamValide, 8857)).ReglesEnfreintes, r => r.NumeroValidation == "40");
+            Assert.DoesNotContain(Valider(client, parLicence).ReglesEnfreintes, r => r.NumeroValidation == "40");
+        }
+
+        [Fact]
+        public void Regles_ExclusiveParElementContexte_AppliqueeAuxLignesSansCetElement()
+        {
+            var exclusive = Validation("41", "dorlemexHeureDebutServiceRequiseElementContexte", null);
+            exclusive.Base = false;
+            exclusive.IsElementContexteExclus = true;
+            exclusive.ElementsContexte.Add(new ElementServeur { Code = 1100, SpecialiteMedicale = new SpecialiteServeur { Code = "00", NumeroEntente = 1 } });
+            Hote.Publier(exclusive);
+            var client = Hote.Demarrer();
+            Facture AvecElement(int code)
+            {
+                var facture = Facture(NamValide, 8857);
+                facture.LignesFacture[0].AddElementContexte(new ElementContexte { Code = code });
+                return facture;
+            }
+
+            Assert.Contains(Valider(client, AvecElement(1052)).ReglesEnfreintes, r => r.NumeroValidation == "41");
+            Assert.DoesNotContain(Valider(client, AvecElement(1100)).ReglesEnfreintes, r => r.NumeroValidation == "41");
         }
 
         [Fact]
