@@ -23,7 +23,7 @@ namespace DorleMex.Moneo.Commun.Model
             }
             set
             {
-                DateDebut = string.IsNullOrEmpty(value) ? (System.DateTime?)null : DateUtils.ToDateTime(value);
+                DateDebut = string.IsNullOrEmpty(value) ? null : DateUtils.ToDateTime(value);
             }
         }
 
@@ -39,7 +39,7 @@ namespace DorleMex.Moneo.Commun.Model
             }
             set
             {
-                DateFin = string.IsNullOrEmpty(value) ? (System.DateTime?)null : DateUtils.ToDateTime(value);
+                DateFin = string.IsNullOrEmpty(value) ? null : DateUtils.ToDateTime(value);
             }
         }
 

@@ -79,7 +79,7 @@ namespace DorleMex.Moneo.Commun.Model
         public string DateHeureCreationString
         {
             get { return DateHeureCreation == null ? null : DateUtils.ToDateString(DateHeureCreation); }
-            set { DateHeureCreation = string.IsNullOrEmpty(value) ? (DateTime?)null : DateUtils.ToDateTime(value); }
+            set { DateHeureCreation = string.IsNullOrEmpty(value) ? null : DateUtils.ToDateTime(value); }
         }
 
         public DateTime DateDepart { get; set; }

@@ -251,7 +251,7 @@ namespace DorleMex.Moneo.Commun.Model
 
         [DataMember(Name = "dateFerie", IsRequired = false)]
         [JsonProperty(PropertyName = "dateFerie")]
-        public string DateFerieString { get { return DateUtils.ToDateString(DateFerie); } set { DateFerie = string.IsNullOrEmpty(value) ? (DateTime?)null : DateUtils.ToDateTime(value); } }
+        public string DateFerieString { get { return DateUtils.ToDateString(DateFerie); } set { DateFerie = string.IsNullOrEmpty(value) ? null : DateUtils.ToDateTime(value); } }
     }
 
     public class LieuDispensationPrefere

@@ -24,7 +24,7 @@ namespace DorleMex.Moneo.Commun.Model
             }
             set
             {
-                this.DateDebut = string.IsNullOrEmpty(value) ? (DateTime?)null : DateUtils.ToDateTime(value);
+                this.DateDebut = string.IsNullOrEmpty(value) ? null : DateUtils.ToDateTime(value);
             }
         }
 
@@ -40,7 +40,7 @@ namespace DorleMex.Moneo.Commun.Model
             }
             set
             {
-                this.DateFin = string.IsNullOrEmpty(value) ? (DateTime?)null : DateUtils.ToDateTime(value);
+                this.DateFin = string.IsNullOrEmpty(value) ? null : DateUtils.ToDateTime(value);
             }
         }
     }

@@ -36,7 +36,7 @@ namespace DorleMex.Moneo.Commun.Model
             }
             set
             {
-                this.DateNaissance = string.IsNullOrEmpty(value) ? (DateTime?)null : DateUtils.ToDateTime(value);
+                this.DateNaissance = string.IsNullOrEmpty(value) ? null : DateUtils.ToDateTime(value);
             }
         }
 

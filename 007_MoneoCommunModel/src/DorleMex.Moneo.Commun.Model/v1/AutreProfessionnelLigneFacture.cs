@@ -15,7 +15,7 @@ namespace DorleMex.Moneo.Commun.Model.v1
         public string DateDemandeString
         {
             get { return DateDemande?.ToDateString(); }
-            set { DateDemande = string.IsNullOrEmpty(value) ? (DateTime?)null : value.ToDateTime(); }
+            set { DateDemande = string.IsNullOrEmpty(value) ? null : value.ToDateTime(); }
         }
 
         [DataMember(Name = "heureDemande", IsRequired = false)]

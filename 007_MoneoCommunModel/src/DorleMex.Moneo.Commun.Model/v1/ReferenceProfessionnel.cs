@@ -39,7 +39,7 @@ namespace DorleMex.Moneo.Commun.Model.v1
         public string DateDemandeString
         {
             get => (DateDemande != null) ? DateUtils.ToDateString(DateDemande.Value) : null;
-            set => DateDemande = string.IsNullOrEmpty(value) ? (System.DateTime?)null : DateUtils.ToDateTime(value);
+            set => DateDemande = string.IsNullOrEmpty(value) ? null : DateUtils.ToDateTime(value);
         }
 
         [DataMember(Name = "heureDemande", IsRequired = false)]

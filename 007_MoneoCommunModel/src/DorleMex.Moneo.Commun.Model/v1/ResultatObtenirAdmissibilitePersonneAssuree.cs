@@ -35,7 +35,7 @@ namespace DorleMex.Moneo.Commun.Model.v1
         private string DateNaissanceString
         {
             get => DateUtils.ToDateString(DateNaissance);
-            set => DateNaissance = string.IsNullOrEmpty(value) ? (System.DateTime?)null : DateUtils.ToDateTime(value);
+            set => DateNaissance = string.IsNullOrEmpty(value) ? null : DateUtils.ToDateTime(value);
         }
 
         [JsonProperty(PropertyName = "statutAdmissibilite")]
@@ -49,7 +49,7 @@ namespace DorleMex.Moneo.Commun.Model.v1
         private string DateVerificationString
         {
             get => DateUtils.ToDateString(DateVerification);
-            set => DateVerification = string.IsNullOrEmpty(value) ? (System.DateTime?)null : DateUtils.ToDateTime(value);
+            set => DateVerification = string.IsNullOrEmpty(value) ? null : DateUtils.ToDateTime(value);
         }
 
         [JsonProperty(PropertyName = "messageInadmissibilite")]

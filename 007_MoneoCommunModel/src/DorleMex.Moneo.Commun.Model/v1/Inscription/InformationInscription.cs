@@ -31,7 +31,7 @@ namespace DorleMex.Moneo.Commun.Model.v1.Inscription
         private string DateDebutRelationProfessionnelString
         {
             get => DateUtils.ToDateString(DateDebutRelationProfessionnel);
-            set => DateDebutRelationProfessionnel = string.IsNullOrEmpty(value) ? (DateTime?)null : DateUtils.ToDateTime(value);
+            set => DateDebutRelationProfessionnel = string.IsNullOrEmpty(value) ? null : DateUtils.ToDateTime(value);
         }
 
         public DateTime? DateFinRelationProfessionnel { get; set; }
@@ -40,7 +40,7 @@ namespace DorleMex.Moneo.Commun.Model.v1.Inscription
         private string DateFinRelationProfessionnelString
         {
             get => DateUtils.ToDateString(DateFinRelationProfessionnel);
-            set => DateFinRelationProfessionnel = string.IsNullOrEmpty(value) ? (DateTime?)null : DateUtils.ToDateTime(value);
+            set => DateFinRelationProfessionnel = string.IsNullOrEmpty(value) ? null : DateUtils.ToDateTime(value);
         }
 
         [DataMember(Name = "numeroActuelEtablissement", IsRequired = false)]

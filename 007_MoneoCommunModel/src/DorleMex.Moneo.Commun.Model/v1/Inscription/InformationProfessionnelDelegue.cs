@@ -31,7 +31,7 @@ namespace DorleMex.Moneo.Commun.Model.v1.Inscription
         public string DateDebutAssociationStr
         {
             get => DateUtils.ToDateString(DateDebutAssociation);
-            set => DateDebutAssociation = string.IsNullOrEmpty(value) ? (DateTime?)null : DateUtils.ToDateTime(value);
+            set => DateDebutAssociation = string.IsNullOrEmpty(value) ? null : DateUtils.ToDateTime(value);
         }
     }
 }

@@ -63,7 +63,7 @@ namespace DorleMex.Moneo.Commun.Model.v1.Inscription
         private string DateServiceString
         {
             get => DateUtils.ToDateString(DateNaissance);
-            set => DateNaissance = string.IsNullOrEmpty(value) ? (DateTime?)null : DateUtils.ToDateTime(value);
+            set => DateNaissance = string.IsNullOrEmpty(value) ? null : DateUtils.ToDateTime(value);
         }
         
         /// <summary>
