@@ -84,7 +84,7 @@ namespace DorleMex.Moneo.Commun.Model.Validation
                     d = d.AddDays((int)d.DayOfWeek * (-1));
                     break;
                 case DureeUniteEnumeration.Mois:
-                    if(numeroEntente == 2)
+                    if(numeroEntente == SpecialiteMedicale.CONST_NUMERO_ENTENTE_SPECIALISTE)
                     {
                         d = d.AddMonths(Valeur * -1);
                         d = d.AddDays(1);
@@ -98,7 +98,7 @@ namespace DorleMex.Moneo.Commun.Model.Validation
                     d = new DateTime(d.Year, d.Month, 1);
                     break;
                 case DureeUniteEnumeration.Annee:
-                    if(numeroEntente == 2)
+                    if(numeroEntente == SpecialiteMedicale.CONST_NUMERO_ENTENTE_SPECIALISTE)
                     {
                         d = d.AddYears(Valeur * -1);
                         d = d.AddDays(1);
@@ -153,7 +153,7 @@ namespace DorleMex.Moneo.Commun.Model.Validation
                     d = debut.AddDays(6);
                     break;
                 case DureeUniteEnumeration.Mois:
-                    if(numeroEntente == 2)
+                    if(numeroEntente == SpecialiteMedicale.CONST_NUMERO_ENTENTE_SPECIALISTE)
                     {
                         d = d.AddMonths(Valeur);
                         d = d.AddDays(-1);
@@ -167,7 +167,7 @@ namespace DorleMex.Moneo.Commun.Model.Validation
                     d = new DateTime(d.Year, d.Month, DateTime.DaysInMonth(d.Year, d.Month));
                     break;
                 case DureeUniteEnumeration.Annee:
-                    if(numeroEntente == 2)
+                    if(numeroEntente == SpecialiteMedicale.CONST_NUMERO_ENTENTE_SPECIALISTE)
                     {
                         d = d.AddYears(Valeur);
                         d = d.AddDays(-1);

@@ -166,7 +166,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur
             filtreFacture.FiltreLigneFacture.CodesFacturation.AddRange(codesFacturation);
             if (ignorerSceanceDifferente)
             {
-                filtreFacture.FiltreLigneFacture.ElementsContexte.Add(new DorleMex.Moneo.Commun.Model.Validation.ElementContexte { Code = 85, IsExclus = true });
+                filtreFacture.FiltreLigneFacture.ElementsContexte.Add(new DorleMex.Moneo.Commun.Model.Validation.ElementContexte { Code = ElementContexte.CONST_ELEMENT_CONTEXTE_SEANCE_DIFFERENTE, IsExclus = true });
             }
             filtreFacture.FiltreLigneFacture.DateServiceDebut = ligneFacture.DateService;
             filtreFacture.FiltreLigneFacture.DateServiceFin = ligneFacture.DateService.Value.AddDays(1).AddTicks(-1);
@@ -412,7 +412,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur
                 return false;
 
             var professionnel = contexte.Facture?.Professionnel;
-            if (professionnel?.SpecialiteMedicale?.NumeroEntente == 1)
+            if (professionnel?.SpecialiteMedicale?.NumeroEntente == SpecialiteMedicale.CONST_NUMERO_ENTENTE_OMNIPRATICIEN)
             {
                 if (contexte.ContexteRemunerationMixte.PeriodesMixtes.Any(pm => (!pm.DateDebut.HasValue || DateTime.Compare(pm.DateDebut.Value, ligneFacture.DateService.Value) <= 0) && (!pm.DateFin.HasValue || DateTime.Compare(pm.DateFin.Value, ligneFacture.DateService.Value) >= 0)))
                 {

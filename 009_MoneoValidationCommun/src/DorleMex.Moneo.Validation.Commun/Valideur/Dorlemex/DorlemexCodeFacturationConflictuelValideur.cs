@@ -235,7 +235,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
 
             if (elementsContexte?.Count > 0)
             {
-                if (elementsContexte.All(ec => ec.Code == 1210))
+                if (elementsContexte.All(ec => ec.Code == ElementContexte.CONST_ELEMENT_CONTEXTE_CONSULTATION_EXTERNE_MEME_JOUR))
                 {
                     // Règle passée si une des lignes trouvées sur la facture courante porte le code
                     // facturation Etude de morphologie cardiaque.

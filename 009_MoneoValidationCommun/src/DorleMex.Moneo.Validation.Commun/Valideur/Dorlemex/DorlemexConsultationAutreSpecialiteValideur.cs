@@ -81,7 +81,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
 
             // Non permission au masque nécessaire.
             var numeroEntente = specialiteMedicaleAutre.NumeroEntente;
-            if (numeroEntente != 2)
+            if (numeroEntente != SpecialiteMedicale.CONST_NUMERO_ENTENTE_SPECIALISTE)
             {
                 return true;
             }

@@ -28,7 +28,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
             if (specialiteMedicale is null)
                 return true;
 
-            if (specialiteMedicale.NumeroEntente != 1)
+            if (specialiteMedicale.NumeroEntente != SpecialiteMedicale.CONST_NUMERO_ENTENTE_OMNIPRATICIEN)
                 return true;
 
             contexteValideur.Description = Properties.Resources.DorlemexConsultationOmniValideurDescription;

@@ -158,7 +158,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
 
             // Règle 01 — Double entente 2 et code facturation dans groupe "specFacturableRemunerationMixte"
             // Règle 02 — Entente 1 et code facturation du groupe "omniFacturableRemunerationMixte"
-            if (specialiteMedicale?.NumeroEntente == 2)
+            if (specialiteMedicale?.NumeroEntente == SpecialiteMedicale.CONST_NUMERO_ENTENTE_SPECIALISTE)
             {
                 var groupeFactuable = contexte.GroupesCodeFacturation.Where(gcf => gcf.Nom == "specFacturableRemunerationMixte")?.FirstOrDefault();
                 if (groupeFactuable != null)
@@ -169,7 +169,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
                     }
                 }
             }
-            else if (specialiteMedicale?.NumeroEntente == 1)
+            else if (specialiteMedicale?.NumeroEntente == SpecialiteMedicale.CONST_NUMERO_ENTENTE_OMNIPRATICIEN)
             {
                 var groupeFactuable = contexte.GroupesCodeFacturation.Where(gcf => gcf.Nom == "omniFacturableRemunerationMixte")?.FirstOrDefault();
                 if (groupeFactuable != null)

@@ -39,7 +39,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
             }
 
             var filtreLigneFactureRadioTherapieRelatif = new FiltreLigneFacture();
-            filtreLigneFactureRadioTherapieRelatif.ElementsContexte.Add(new DorleMex.Moneo.Commun.Model.Validation.ElementContexte { Code = 1910 });
+            filtreLigneFactureRadioTherapieRelatif.ElementsContexte.Add(new DorleMex.Moneo.Commun.Model.Validation.ElementContexte { Code = Moneo.Commun.Model.ElementContexte.CONST_ELEMENT_CONTEXTE_PATIENT_INSCRIT_GROUPE });
             if (filtreLigneFactureRadioTherapieRelatif.Filtrer(contexteValideur.LigneFactureEnCours))
             {
                 return true;

@@ -31,7 +31,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
 
             FiltreLigneFacture filtre = new FiltreLigneFacture();
             SCommun.Validation.ElementContexte elementContexte = new SCommun.Validation.ElementContexte();
-            ((SCommun.ElementContexte)elementContexte).Code = 1910;
+            ((SCommun.ElementContexte)elementContexte).Code = SCommun.ElementContexte.CONST_ELEMENT_CONTEXTE_PATIENT_INSCRIT_GROUPE;
             filtre.ElementsContexte.Add(elementContexte);
 
             if (filtre.Filtrer(contexteValideur.LigneFactureEnCours))

@@ -90,11 +90,11 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
             contexteValideur.Propriete = ValidationPropriete.Value(ValidationProprieteEnumeration.LigneFactureCodeFacturationCode, ligneFacture);
             contexteValideur.Suggestion = new Suggestion { TypeSuggestion = "suggestionRemplacement", CodesFacturation = validation.Regle.Suggestion.CodesFacturation.ToList(), ElementsContexte = validation.Regle.Suggestion.ElementsContexte.ToList() };
 
-            if (contexteValideur.Suggestion.ElementsContexte.Count > 0 && contexteValideur.Suggestion.ElementsContexte.All(ec => ec.Code == 87))
+            if (contexteValideur.Suggestion.ElementsContexte.Count > 0 && contexteValideur.Suggestion.ElementsContexte.All(ec => ec.Code == Moneo.Commun.Model.ElementContexte.CONST_ELEMENT_CONTEXTE_SEJOUR_DIFFERENT))
             {
                 contexteValideur.TexteConfirmation = Resources.DorlemexPeriodeTempsValideurSejourDifferentTexteConfirmation;
             }
-            else if (contexteValideur.Suggestion.ElementsContexte.Count > 0 && contexteValideur.Suggestion.ElementsContexte.All(ec => ec.Code == 1260))
+            else if (contexteValideur.Suggestion.ElementsContexte.Count > 0 && contexteValideur.Suggestion.ElementsContexte.All(ec => ec.Code == Moneo.Commun.Model.ElementContexte.CONST_ELEMENT_CONTEXTE_AUTRE_ETUDE_MORPHOLOGIE))
             {
                 contexteValideur.TexteConfirmation = Resources.DorlemexPeriodeTempsValideurAutreEtudeMorphologiqueConfirmation;
             }

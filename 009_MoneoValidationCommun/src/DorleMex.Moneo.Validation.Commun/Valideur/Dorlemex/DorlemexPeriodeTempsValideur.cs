@@ -103,12 +103,12 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
 
                 // Configuration du texte de confirmation
                 if (contexteValideur.Suggestion.ElementsContexte.Count > 0 &&
-                    contexteValideur.Suggestion.ElementsContexte.All(ec => ec.Code == 87))
+                    contexteValideur.Suggestion.ElementsContexte.All(ec => ec.Code == Moneo.Commun.Model.ElementContexte.CONST_ELEMENT_CONTEXTE_SEJOUR_DIFFERENT))
                 {
                     contexteValideur.TexteConfirmation = Properties.Resources.DorlemexPeriodeTempsValideurSejourDifferentTexteConfirmation;
                 }
                 else if (contexteValideur.Suggestion.ElementsContexte.Count > 0 &&
-                    contexteValideur.Suggestion.ElementsContexte.All(ec => ec.Code == 1260))
+                    contexteValideur.Suggestion.ElementsContexte.All(ec => ec.Code == Moneo.Commun.Model.ElementContexte.CONST_ELEMENT_CONTEXTE_AUTRE_ETUDE_MORPHOLOGIE))
                 {
                     contexteValideur.TexteConfirmation = Properties.Resources.DorlemexPeriodeTempsValideurAutreEtudeMorphologiqueConfirmation;
                 }

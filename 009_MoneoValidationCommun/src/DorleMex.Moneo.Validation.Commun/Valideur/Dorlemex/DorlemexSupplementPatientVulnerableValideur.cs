@@ -99,7 +99,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
 			}
 
 			var elementContexte = new Moneo.Commun.Model.Validation.ElementContexte();
-			((Moneo.Commun.Model.ElementContexte)elementContexte).Code = 85;
+			((Moneo.Commun.Model.ElementContexte)elementContexte).Code = Moneo.Commun.Model.ElementContexte.CONST_ELEMENT_CONTEXTE_SEANCE_DIFFERENTE;
 			FiltreLigneFacture filtre = new FiltreLigneFacture();
 			filtre.ElementsContexte.Add(elementContexte);
 

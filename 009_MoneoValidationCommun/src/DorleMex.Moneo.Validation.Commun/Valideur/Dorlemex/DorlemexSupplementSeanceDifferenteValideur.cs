@@ -45,7 +45,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
             }
 
                     
-            var elementContexte = new Moneo.Commun.Model.Validation.ElementContexte() { Code = 85 };
+            var elementContexte = new Moneo.Commun.Model.Validation.ElementContexte() { Code = Moneo.Commun.Model.ElementContexte.CONST_ELEMENT_CONTEXTE_SEANCE_DIFFERENTE };
             contexteValideur.Description = Resources.DorlemexSupplementSeanceDifferenteValideurDescription;
             contexteValideur.TexteConfirmation = Resources.DorlemexSupplementSeanceDifferenteValideurTexteConfirmation;
             contexteValideur.Message = string.Format(Resources.DorlemexSupplementSeanceDifferenteValideurMessage, CodeFacturation.CodeToString(ligneFacture.CodeFacturation), contexteValideur.TexteConfirmation);
@@ -65,7 +65,7 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
             var ligneFacture = contexteValideur.LigneFactureEnCours;
             
             var filtreFacture = new FiltreFacture();                     
-            var elementContexte = new Moneo.Commun.Model.Validation.ElementContexte() { Code = 85, IsExclus = true };
+            var elementContexte = new Moneo.Commun.Model.Validation.ElementContexte() { Code = Moneo.Commun.Model.ElementContexte.CONST_ELEMENT_CONTEXTE_SEANCE_DIFFERENTE, IsExclus = true };
             filtreFacture.FiltreLigneFacture.ElementsContexte.Add(elementContexte);
 
             filtreFacture.FiltreLigneFacture.DateServiceDebut = ligneFacture.DateService;

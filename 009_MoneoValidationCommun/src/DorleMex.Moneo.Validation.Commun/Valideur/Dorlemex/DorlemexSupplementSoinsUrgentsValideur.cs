@@ -34,11 +34,11 @@ namespace DorleMex.Moneo.Validation.Commun.Valideur.Dorlemex
 
             if (ligneFacture.DateService.Value >= new DateTime(2019, 12, 09))
             {
-                nouveauFacturableCodeOperation = 1810;
+                nouveauFacturableCodeOperation = Moneo.Commun.Model.ElementContexte.CONST_ELEMENT_CONTEXTE_SOINS_URGENT_PG_REGLE14;
             }
             else
             {
-                nouveauFacturableCodeOperation = 70;
+                nouveauFacturableCodeOperation = Moneo.Commun.Model.ElementContexte.CONST_ELEMENT_CONTEXTE_SOINS_URGENT;
             }
 
             if (!SoinsUrgentsEstEligible(contexte, contexteValideur, nouveauFacturableCodeOperation))
