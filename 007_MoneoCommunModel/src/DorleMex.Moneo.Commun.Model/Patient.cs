@@ -60,7 +60,7 @@ namespace DorleMex.Moneo.Commun.Model
 
         object ICloneable.Clone()
         {
-            return (Patient)this.MemberwiseClone();
+            return this.MemberwiseClone();
         }
 
         public Patient Clone()

@@ -22,7 +22,7 @@ namespace DorleMex.Moneo.Commun.Model
 
         object ICloneable.Clone()
         {
-            return (Representant)this.MemberwiseClone();
+            return this.MemberwiseClone();
         }
 
         public Representant Clone()
