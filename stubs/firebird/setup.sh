@@ -1,8 +1,9 @@
 #!/usr/bin/env bash
 # Stand-in for the host billing program's Firebird database (MEDICAL.fdb) that the Moneo client
 # reads and writes. Installs Firebird 3 from Debian if missing, starts the server on
-# 127.0.0.1:3050 if it is not listening, sets SYSDBA's password to the client's (CHANGEME),
-# then recreates the database named in Database.ini (host/port:path) and loads schema.sql.
+# 127.0.0.1:3050 if it is not listening, sets SYSDBA's password to the client's setting
+# motDePasseBaseDeDonnees (CHANGEME), then recreates the database named in Database.ini
+# (host/port:path) and loads schema.sql.
 # Run as root; idempotent.
 set -euo pipefail
 cd "$(dirname "$0")"

@@ -3,6 +3,7 @@ using FirebirdSql.Data.Isql;
 using DorleMex.Moneo.Commun.Utils;
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -20,8 +21,8 @@ namespace DorleMex.Moneo.Client.DataSource
 
         private static string GetDatabaseConnexionString()
         {
-            const string defaultConnexionString = "User=SYSDBA;Password=CHANGEME;Database=C:\\_projects\\DorleMex.win\\Data\\MEDICAL.fdb;DataSource=localhost;Port=3050;Dialect=3;Charset=NONE;Role=;Connection lifetime=15;Pooling=true;MinPoolSize=0;MaxPoolSize=50;Packet Size=8192;ServerType=0";
-            const string databaseConnexionStringFormat = "User=SYSDBA;Password=CHANGEME;Database={0};DataSource={1};Port={2};Dialect=3;Charset=NONE;Role=;Connection lifetime=15;Pooling=true;MinPoolSize=0;MaxPoolSize=50;Packet Size=8192;ServerType=0";
+            string defaultConnexionString = "User=SYSDBA;Password=" + ConfigurationManager.AppSettings["motDePasseBaseDeDonnees"] + ";Database=C:\\_projects\\DorleMex.win\\Data\\MEDICAL.fdb;DataSource=localhost;Port=3050;Dialect=3;Charset=NONE;Role=;Connection lifetime=15;Pooling=true;MinPoolSize=0;MaxPoolSize=50;Packet Size=8192;ServerType=0";
+            const string databaseConnexionStringFormat = "User=SYSDBA;Password={3};Database={0};DataSource={1};Port={2};Dialect=3;Charset=NONE;Role=;Connection lifetime=15;Pooling=true;MinPoolSize=0;MaxPoolSize=50;Packet Size=8192;ServerType=0";
 
             try
             {
@@ -67,7 +68,7 @@ namespace DorleMex.Moneo.Client.DataSource
 
                     databaseName = iniFile.Substring(iniFile.IndexOf(':')+1);
                     databaseName = databaseName.Replace("\r\n", "");
-                    return String.Format(databaseConnexionStringFormat, databaseName, host, port);
+                    return String.Format(databaseConnexionStringFormat, databaseName, host, port, ConfigurationManager.AppSettings["motDePasseBaseDeDonnees"]);
                 }
             }
             catch (Exception ex)
