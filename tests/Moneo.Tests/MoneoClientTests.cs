@@ -294,11 +294,17 @@ namespace Moneo.Tests
             var facture = Facture(NamValide, 8857);
             facture.Patient.Sexe = "masculin";
 
-            var resultat = Valider(Hote.Demarrer(), facture, c => c.Portee.Couverture = ValidationCouvertureEnumeration.ligneFacture);
+            var client = Hote.Demarrer();
+            var resultat = Valider(client, facture, c => c.Portee.Couverture = ValidationCouvertureEnumeration.ligneFacture);
 
             var regle = resultat.ReglesEnfreintes.Single(r => r.NumeroValidation == "1");
             Assert.Equal("suggestionCorrectionAutomatique", regle.Suggestion.TypeSuggestion);
             Assert.Equal(new object[] { "feminin", new DateTime(1985, 2, 1) }, new object[] { regle.Suggestion.Patient.Sexe, regle.Suggestion.Patient.DateNaissance });
+
+            // Nom à préfixe « SAINT- » : le NAM en porte « ST », rien à corriger
+            var saint = Facture("STPM85520113", 8857);
+            saint.Patient.Nom = "SAINT-PIERRE";
+            Assert.DoesNotContain(Valider(client, saint, c => c.Portee.Couverture = ValidationCouvertureEnumeration.ligneFacture).ReglesEnfreintes, r => r.NumeroValidation == "1");
         }
 
         [Fact]

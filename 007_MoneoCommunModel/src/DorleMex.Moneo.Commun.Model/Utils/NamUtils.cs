@@ -191,6 +191,10 @@ namespace DorleMex.Moneo.Commun.Model.Utils
         public static bool ValiderNom(string nam, string nom)
         {
 
+            nom = nom.Replace("SAINT-", "ST");
+            nom = nom.Replace("SAINTE-", "ST");
+            nom = nom.Replace("ST-", "ST");
+            nom = nom.Replace("STE-", "ST");
             string temp = nom;
             nom = string.Empty;
             foreach (var c in temp) if (Char.IsLetter(c)) nom += c.ToString();
@@ -198,10 +202,6 @@ namespace DorleMex.Moneo.Commun.Model.Utils
             {
                 nom = nom.PadRight(3, 'X');
             }
-            nom = nom.Replace("SAINT-", "ST");
-            nom = nom.Replace("SAINTE-", "ST");
-            nom = nom.Replace("ST-", "ST");
-            nom = nom.Replace("STE-", "ST");
 
             nom = nom.Substring(0, 3);
             return nom == nam.Substring(0, 3);
