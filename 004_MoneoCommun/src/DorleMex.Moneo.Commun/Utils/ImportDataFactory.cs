@@ -353,7 +353,9 @@ namespace DorleMex.Moneo.Commun.Utils
         {
             using (var trans = connection.BeginTransaction())
             {
-                return executeReader<T>(connection, trans, sqlStatement, parameters, processResultFunction);
+                var result = executeReader<T>(connection, trans, sqlStatement, parameters, processResultFunction);
+                trans.Commit();
+                return result;
             }
         }
 
