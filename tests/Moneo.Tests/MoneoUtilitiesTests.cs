@@ -171,8 +171,9 @@ namespace Moneo.Tests
         [Fact]
         public void Factures_envoi_et_suppression_par_id_puis_par_contenu()
         {
-            var facture = new FactureMiseAJour { LicenceProfessionnel = Licence, TypeCompteProfessionnel = "remunerationActe", IdLieuDispensation = "93001", Patient = new Patient { Nam = "GAGJ70031514" } };
+            var facture = new FactureMiseAJour { LicenceProfessionnel = Licence, TypeCompteProfessionnel = "remunerationActe", IdLieuDispensation = "93001", Patient = new Patient { Nam = "GAGJ70031514" }, StrMontantTotalPreliminaire = "58.30" };
             var envoyee = Newtonsoft.Json.Linq.JObject.Parse(_utilitaires.SendFacture(Agence, MotDePasse, facture));
+            Assert.Equal(58.30m, (decimal)envoyee["montantTotalPreliminaire"]);
             var idExterne = (string)envoyee["idExterne"];
             Assert.True(_utilitaires.DeleteFacture(Agence, MotDePasse, new FactureSuppression { IdExterne = idExterne }).Succes);
 
@@ -189,11 +190,11 @@ namespace Moneo.Tests
         public void Lot_reception_recevabilite_et_resoumission()
         {
             var lot = new LotClient { IdExterne = Guid.NewGuid(), Professionnel = new ProfessionnelLot { Licence = Licence, Nom = "Lavoie", Prenom = "Luc" } };
-            var facture = new FactureClient { IdClient = "C-1", LicenceProfessionnel = Licence, Patient = new PatientEdition { Nam = "GAGJ70031514" } };
+            var facture = new FactureClient { IdClient = "C-1", LicenceProfessionnel = Licence, Patient = new PatientEdition { Nam = "GAGJ70031514" }, StrIndiceMasseCorporelle = "27.5" };
             lot.AddFacture(facture);
             var recu = _utilitaires.PostFacturesLotReception(Agence, MotDePasse, "1", true, lot);
             Assert.Equal("recu", recu.Statut);
-            Assert.True(File.Exists(Path.Combine(Path.GetTempPath(), "MoneoLots", $"{lot.IdExterne}.json")));
+            Assert.Contains("\"indiceMasseCorporelle\": 27.5", File.ReadAllText(Path.Combine(Path.GetTempPath(), "MoneoLots", $"{lot.IdExterne}.json")));
 
             var lots = new LotList();
             lots.AddLotIdentifiants(lot.IdExterne.ToString());

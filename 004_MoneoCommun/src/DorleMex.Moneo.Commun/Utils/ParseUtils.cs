@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using System;
+using System.Globalization;
 using System.Linq;
 
 namespace DorleMex.Moneo.Commun.Utils
@@ -45,6 +46,14 @@ namespace DorleMex.Moneo.Commun.Utils
         public static string ToString(long? value)
         {
             return value.HasValue ? value.Value.ToString() : string.Empty;
+        }
+
+        /// <summary>
+        /// Convertit le montant en texte, point décimal, vide si null.
+        /// </summary>
+        public static string ToString(decimal? value)
+        {
+            return value.HasValue ? value.Value.ToString(CultureInfo.InvariantCulture) : string.Empty;
         }
 
         /// <summary>
@@ -97,6 +106,14 @@ namespace DorleMex.Moneo.Commun.Utils
         public static long? ToNullableLong(this string value)
         {
             return long.TryParse(value, out long resultat) ? resultat : (long?)null;
+        }
+
+        /// <summary>
+        /// Convertit le texte (point décimal) en montant, null s'il n'est pas un nombre.
+        /// </summary>
+        public static decimal? ToNullableDecimal(this string value)
+        {
+            return decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal resultat) ? resultat : (decimal?)null;
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using Dorlemex.MoneoUtilities.ComLibrary.Interfaces;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
@@ -185,14 +186,14 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
         {
             get
             {
-                if (MontantTotalPreliminaire.HasValue) return MontantTotalPreliminaire.Value.ToString();
+                if (MontantTotalPreliminaire.HasValue) return MontantTotalPreliminaire.Value.ToString(CultureInfo.InvariantCulture);
                 else return string.Empty;
             }
             //Fonction SET de la property StrMontantTotalPreliminaire
             set
             {
-                int d;
-                if (int.TryParse(value, out d))
+                decimal d;
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out d))
                 {
                     MontantTotalPreliminaire = d;
                 }
@@ -217,7 +218,7 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
         ///     Format monétaire avec max 2 décimales, '-' pour montant négatif.
         /// </summary>
         [DataMember(Name = "montantTotalPreliminaire", IsRequired = false)]
-        public int? MontantTotalPreliminaire { get; set; }
+        public decimal? MontantTotalPreliminaire { get; set; }
         #endregion
     }
 }

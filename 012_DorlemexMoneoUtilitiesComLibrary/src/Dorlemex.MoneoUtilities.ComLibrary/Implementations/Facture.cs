@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
 
@@ -167,14 +168,14 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
         {
             get
             {
-                if (IndiceMasseCorporelle.HasValue) return IndiceMasseCorporelle.Value.ToString();
+                if (IndiceMasseCorporelle.HasValue) return IndiceMasseCorporelle.Value.ToString(CultureInfo.InvariantCulture);
                 else return string.Empty;
             }
             //Fonction SET de la property StrIndiceMasseCorporelle
             set
             {
-                int d;
-                if (int.TryParse(value, out d))
+                decimal d;
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out d))
                 {
                     IndiceMasseCorporelle = d;
                 }
@@ -239,14 +240,14 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
         {
             get
             {
-                if (MontantTotalPreliminaire.HasValue) return MontantTotalPreliminaire.Value.ToString();
+                if (MontantTotalPreliminaire.HasValue) return MontantTotalPreliminaire.Value.ToString(CultureInfo.InvariantCulture);
                 else return string.Empty;
             }
             //Fonction SET de la property StrMontantTotalPreliminaire
             set
             {
-                int d;
-                if (int.TryParse(value, out d))
+                decimal d;
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out d))
                 {
                     MontantTotalPreliminaire = d;
                 }
@@ -269,14 +270,14 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
         {
             get
             {
-                if (MontantTotalPaye.HasValue) return MontantTotalPaye.Value.ToString();
+                if (MontantTotalPaye.HasValue) return MontantTotalPaye.Value.ToString(CultureInfo.InvariantCulture);
                 else return string.Empty;
             }
             //Fonction SET de la property StrMontantTotalPaye
             set
             {
-                int d;
-                if (int.TryParse(value, out d))
+                decimal d;
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out d))
                 {
                     MontantTotalPaye = d;
                 }
@@ -315,7 +316,7 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
         /// Champs obligatoire seulement pour le calcul des soutiens financiers (initiativeType = 3).
         /// </summary>
         [DataMember(Name = "montantTotalPreliminaire", IsRequired = false)]
-        public int? MontantTotalPreliminaire { get; set; }
+        public decimal? MontantTotalPreliminaire { get; set; }
 
 
         /// <summary>
@@ -325,14 +326,14 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
         /// Pour aller cher le montant brut minimum à prélever au patient, voir le calcul dans l’énoncé du problème.
         /// </summary>
         [DataMember(Name = "montantTotalPaye", IsRequired = false)]
-        public int? MontantTotalPaye { get; set; }
+        public decimal? MontantTotalPaye { get; set; }
 
         /// <summary>
         /// Code ACT089 : Valeur de l'indice de masse corporelle (IMC) du patient.
         /// Format 'xx.x' où x est un caractère numérique.
         /// </summary>
         [DataMember(Name = "indiceMasseCorporelle", IsRequired = false)]
-        public int? IndiceMasseCorporelle { get; set; }
+        public decimal? IndiceMasseCorporelle { get; set; }
 
     }
 }

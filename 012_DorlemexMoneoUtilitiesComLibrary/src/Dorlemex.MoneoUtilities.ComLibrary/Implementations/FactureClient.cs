@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
 {
@@ -149,13 +150,13 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
             get
             {
                 if (IndiceMasseCorporelle != null)
-                    return IndiceMasseCorporelle.ToString();
+                    return IndiceMasseCorporelle.Value.ToString(CultureInfo.InvariantCulture);
                 else return string.Empty;
             }
             set
             {
-                int d;
-                if (int.TryParse(value, out d))
+                decimal d;
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out d))
                     IndiceMasseCorporelle = d;
                 else
                     IndiceMasseCorporelle = null;
@@ -163,7 +164,7 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
         }
 
         [DataMember(Name = "indiceMasseCorporelle", IsRequired = false)]
-        public int? IndiceMasseCorporelle { get; set; }
+        public decimal? IndiceMasseCorporelle { get; set; }
 
         [DataMember(Name = "categorie", IsRequired = false)]
         public string Categorie { get; set; }

@@ -42,15 +42,15 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
         [DataMember(Name = "statutRecevabilite", IsRequired = false)]
         public string StatutRecevabilite { get; set; }
 
-        public string StrMontantTotalPreliminaire { get { return ParseUtils.ToString(MontantTotalPreliminaire); } set { MontantTotalPreliminaire = ParseUtils.ToNullableInt(value); } }
+        public string StrMontantTotalPreliminaire { get { return ParseUtils.ToString(MontantTotalPreliminaire); } set { MontantTotalPreliminaire = ParseUtils.ToNullableDecimal(value); } }
 
-        public string StrMontantTotalPaye { get { return ParseUtils.ToString(MontantTotalPaye); } set { MontantTotalPaye = ParseUtils.ToNullableInt(value); } }
+        public string StrMontantTotalPaye { get { return ParseUtils.ToString(MontantTotalPaye); } set { MontantTotalPaye = ParseUtils.ToNullableDecimal(value); } }
 
         [DataMember(Name = "montantTotalPreliminaire", IsRequired = false)]
-        public int? MontantTotalPreliminaire { get; set; }
+        public decimal? MontantTotalPreliminaire { get; set; }
 
         [DataMember(Name = "montantTotalPaye", IsRequired = false)]
-        public int? MontantTotalPaye { get; set; }
+        public decimal? MontantTotalPaye { get; set; }
 
         [DataMember(Name = "messagesExplicatifs", IsRequired = false)]
         public MessageExplicatif[] MessagesExplicatifs

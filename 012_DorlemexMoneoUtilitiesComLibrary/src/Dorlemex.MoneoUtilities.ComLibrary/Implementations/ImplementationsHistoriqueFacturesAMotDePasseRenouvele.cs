@@ -1,6 +1,7 @@
 using Dorlemex.MoneoUtilities.ComLibrary.Interfaces;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
@@ -363,14 +364,14 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
             get
             {
                 if (MontantPreliminaire.HasValue)
-                    return MontantPreliminaire.Value.ToString();
+                    return MontantPreliminaire.Value.ToString(CultureInfo.InvariantCulture);
                 else
                     return string.Empty;
             }
             set
             {
-                int d;
-                if (int.TryParse(value, out d))
+                decimal d;
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out d))
                 {
                     MontantPreliminaire = d;
                 }
@@ -389,14 +390,14 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
             get
             {
                 if (MontantPaye.HasValue)
-                    return MontantPaye.Value.ToString();
+                    return MontantPaye.Value.ToString(CultureInfo.InvariantCulture);
                 else
                     return string.Empty;
             }
             set
             {
-                int d;
-                if (int.TryParse(value, out d))
+                decimal d;
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out d))
                 {
                     MontantPaye = d;
                 }
@@ -421,14 +422,14 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
         /// Montant Preliminaire
         /// </summary>
         [DataMember(Name = "montantPreliminaire", IsRequired = false)]
-        public int? MontantPreliminaire { get; set; }
+        public decimal? MontantPreliminaire { get; set; }
 
 
         /// <summary>
         /// Montant paye
         /// </summary>
         [DataMember(Name = "montantPaye", IsRequired = false)]
-        public int? MontantPaye { get; set; }
+        public decimal? MontantPaye { get; set; }
 
 
 
@@ -476,14 +477,14 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
             get
             {
                 if (MontantPreliminaire.HasValue)
-                    return MontantPreliminaire.Value.ToString();
+                    return MontantPreliminaire.Value.ToString(CultureInfo.InvariantCulture);
                 else
                     return string.Empty;
             }
             set
             {
-                int d;
-                if (int.TryParse(value, out d))
+                decimal d;
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out d))
                 {
                     MontantPreliminaire = d;
                 }
@@ -499,7 +500,7 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
         /// Montant Preliminaire
         /// </summary>
         [DataMember(Name = "montantPreliminaire", IsRequired = false)]
-        public int? MontantPreliminaire { get; set; }
+        public decimal? MontantPreliminaire { get; set; }
 
 
         #endregion

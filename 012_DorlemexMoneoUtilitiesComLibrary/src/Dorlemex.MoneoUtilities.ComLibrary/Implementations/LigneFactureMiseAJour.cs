@@ -32,17 +32,17 @@ namespace Dorlemex.MoneoUtilities.ComLibrary.Implementations
         /// Montant Preliminaire
         /// </summary>
         [DataMember(Name = "montantPreliminaire", IsRequired = false)]
-        public int? MontantPreliminaire { get; set; }
+        public decimal? MontantPreliminaire { get; set; }
 
-        public string StrMontantPreliminaire { get { return ParseUtils.ToString(MontantPreliminaire); } set { MontantPreliminaire = ParseUtils.ToNullableInt(value); } }
+        public string StrMontantPreliminaire { get { return ParseUtils.ToString(MontantPreliminaire); } set { MontantPreliminaire = ParseUtils.ToNullableDecimal(value); } }
 
         /// <summary>
         /// Montant paye
         /// </summary>
         [DataMember(Name = "montantPaye", IsRequired = false)]
-        public int? MontantPaye { get; set; }
+        public decimal? MontantPaye { get; set; }
 
-        public string StrMontantPaye { get { return ParseUtils.ToString(MontantPaye); } set { MontantPaye = ParseUtils.ToNullableInt(value); } }
+        public string StrMontantPaye { get { return ParseUtils.ToString(MontantPaye); } set { MontantPaye = ParseUtils.ToNullableDecimal(value); } }
 
         #endregion
     }
