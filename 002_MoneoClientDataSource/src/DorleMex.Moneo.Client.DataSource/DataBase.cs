@@ -21,7 +21,8 @@ namespace DorleMex.Moneo.Client.DataSource
 
         private static string GetDatabaseConnexionString()
         {
-            string defaultConnexionString = "User=SYSDBA;Password=" + ConfigurationManager.AppSettings["motDePasseBaseDeDonnees"] + ";Database=C:\\_projects\\DorleMex.win\\Data\\MEDICAL.fdb;DataSource=localhost;Port=3050;Dialect=3;Charset=NONE;Role=;Connection lifetime=15;Pooling=true;MinPoolSize=0;MaxPoolSize=50;Packet Size=8192;ServerType=0";
+            string motDePasse = ConfigurationManager.AppSettings["motDePasseBaseDeDonnees"];
+            string defaultConnexionString = "User=SYSDBA;Password=" + motDePasse + ";Database=C:\\_projects\\DorleMex.win\\Data\\MEDICAL.fdb;DataSource=localhost;Port=3050;Dialect=3;Charset=NONE;Role=;Connection lifetime=15;Pooling=true;MinPoolSize=0;MaxPoolSize=50;Packet Size=8192;ServerType=0";
             const string databaseConnexionStringFormat = "User=SYSDBA;Password={3};Database={0};DataSource={1};Port={2};Dialect=3;Charset=NONE;Role=;Connection lifetime=15;Pooling=true;MinPoolSize=0;MaxPoolSize=50;Packet Size=8192;ServerType=0";
 
             try
@@ -68,7 +69,7 @@ namespace DorleMex.Moneo.Client.DataSource
 
                     databaseName = iniFile.Substring(iniFile.IndexOf(':')+1);
                     databaseName = databaseName.Replace("\r\n", "");
-                    return String.Format(databaseConnexionStringFormat, databaseName, host, port, ConfigurationManager.AppSettings["motDePasseBaseDeDonnees"]);
+                    return String.Format(databaseConnexionStringFormat, databaseName, host, port, motDePasse);
                 }
             }
             catch (Exception ex)
